@@ -907,19 +907,17 @@ ORDER BY STHAR.STHAR_KDV;
     {
       try
       {
-        // Invoices from an earlier year get the current year when converted in January.
-        var yil = DateTime.Now.Date.Year;
+        // The year is the four characters after the series, so a document keeps its own year.
+        var yil = NetsisFatNo.Substring(3, 4);
         var netsisFatNo = NetsisFatNo;
         // Takes the first three characters as the series. A number shorter than 7 characters makes
         // Substring throw, and the catch then returns an empty string.
         string seri = netsisFatNo.Substring(0, 3);
-        // Drops characters 4 to 7 of the source number and keeps everything from index 7 on as the
-        // sequence part. The source is therefore assumed to be a 3-character series, a 4-character
-        // block, then the sequence.
+        // Keeps everything from index 7 on as the sequence part. The source is therefore assumed
+        // to be a 3-character series, a 4-character year, then the sequence.
         var siraNo = netsisFatNo.Substring(7);
 
-        // The year comes from the current clock, not from the invoice date. For "ABC2023000000123"
-        // run in 2024, the result is "ABC" + "2024" + "0" + "000000123".
+        // For "ABC202300000123", the result is "ABC" + "2023" + "0" + "00000123".
         var logoFatNo = seri + yil + "0" + siraNo;
         return logoFatNo;
       }

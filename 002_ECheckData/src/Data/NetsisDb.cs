@@ -20,7 +20,7 @@ namespace ECheckData.Data
         static string ConnStr()
         {
           
-            string AppPath = System.IO.Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName);
+            string AppPath = System.IO.Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory);
 
             IniFiles IniKayit = new IniFiles(AppPath + StaticClass.Cfg);
             try

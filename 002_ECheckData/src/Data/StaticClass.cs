@@ -17,12 +17,12 @@ namespace ECheckData.Data
         /// Folder of the running executable, not the working directory, so the stores resolve the
         /// same wherever the tool is launched from.
         /// </summary>
-        public static string AppPath = System.IO.Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName);
+        public static string AppPath = System.IO.Path.GetDirectoryName(System.AppDomain.CurrentDomain.BaseDirectory);
         /// <summary>
         /// Computed once when the class is first used, from the executable's folder.
         /// </summary>
-        public static string veriTabani = System.IO.Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName) + "\\PELLELIXJson.json";
-        public static string mailVeriTabani = System.IO.Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName) + "\\PELLELIXMailJson.json";
+        public static string veriTabani = System.IO.Path.GetDirectoryName(System.AppDomain.CurrentDomain.BaseDirectory) + "\\PELLELIXJson.json";
+        public static string mailVeriTabani = System.IO.Path.GetDirectoryName(System.AppDomain.CurrentDomain.BaseDirectory) + "\\PELLELIXMailJson.json";
         /// <summary>
         /// Filled at runtime from branch settings; null until something assigns it.
         /// </summary>
