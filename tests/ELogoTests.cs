@@ -16,7 +16,7 @@ namespace Pellelix.Tests
         public ELogoTests(ELogoFixture elogo) { this.elogo = elogo; }
 
         static ServiceResult Irsaliyeler(ELogoMethodsSvc svc, DateTime bas, DateTime bit) =>
-            svc.GetDocuments(Tools.DOCUMENTTYPE.shipment, Tools.OPTYPE.sale, bas, bit, Tools.DATEBY.SHIPDATE);
+            svc.GetDocuments(ECheckFaturaServis.Tools.DOCUMENTTYPE.shipment, ECheckFaturaServis.Tools.OPTYPE.sale, bas, bit, ECheckFaturaServis.Tools.DATEBY.SHIPDATE);
 
         [Fact]
         public void LoginRefusesWrongPasswordAndLogoutEndsSession()
@@ -51,7 +51,7 @@ namespace Pellelix.Tests
             var d2 = irsaliyeler.Single(d => d.ElementId == "IRS2031000000002");
             Assert.Equal(("1234567890", "ALICI A.Ş.", 118.5, "TRY", bit.AddDays(-1)), (d2.SupplierVknTckn, d2.SupplierPartyName, d2.TaxInclusiveAmount, d2.CurrencyUnit, d2.IssueDate));
 
-            var faturalar = (List<ELogoMethodsSvc.GetDocumentsData>)svc.GetDocuments(Tools.DOCUMENTTYPE.invoice, Tools.OPTYPE.sale, bas, bit, Tools.DATEBY.ISSUEDATE).ExtraData;
+            var faturalar = (List<ELogoMethodsSvc.GetDocumentsData>)svc.GetDocuments(ECheckFaturaServis.Tools.DOCUMENTTYPE.invoice, ECheckFaturaServis.Tools.OPTYPE.sale, bas, bit, ECheckFaturaServis.Tools.DATEBY.ISSUEDATE).ExtraData;
             Assert.Equal(new[] { "FAT2031000000001" }, faturalar.Select(d => d.ElementId));
             svc.Logout();
         }
@@ -63,15 +63,15 @@ namespace Pellelix.Tests
             var uuid = elogo.AddDocument("shipment", "sale", "IRS2032000000001", DateTime.Today, DateTime.Today, pdf);
             var svc = new ELogoMethodsSvc();
 
-            var sonuc = svc.GetDocument(Tools.DOCUMENTTYPE.shipment, uuid, "IRS2032000000001");
+            var sonuc = svc.GetDocument(ECheckFaturaServis.Tools.DOCUMENTTYPE.shipment, uuid, "IRS2032000000001");
             Assert.Equal(Enums.SonucTuru.Basarili, sonuc.SonucTuru);
             Assert.Equal(pdf, File.ReadAllBytes(((List<string>)sonuc.ExtraData)[0]));
 
             var klasor = Support.TempDir();
-            Assert.Equal(Enums.SonucTuru.Basarili, svc.GetDocumentOnlyDown(Tools.DOCUMENTTYPE.shipment, uuid, "IRS2032000000001", klasor).SonucTuru);
+            Assert.Equal(Enums.SonucTuru.Basarili, svc.GetDocumentOnlyDown(ECheckFaturaServis.Tools.DOCUMENTTYPE.shipment, uuid, "IRS2032000000001", klasor).SonucTuru);
             Assert.Equal(pdf, File.ReadAllBytes(Directory.GetFiles(klasor).Single()));
 
-            var yok = svc.GetDocument(Tools.DOCUMENTTYPE.shipment, Guid.NewGuid().ToString(), "IRS2032000000002");
+            var yok = svc.GetDocument(ECheckFaturaServis.Tools.DOCUMENTTYPE.shipment, Guid.NewGuid().ToString(), "IRS2032000000002");
             Assert.Equal(Enums.SonucTuru.Hata, yok.SonucTuru);
             Assert.Contains("bulunamadı", yok.Mesaj);
             svc.Logout();

@@ -238,7 +238,7 @@ namespace Pellelix
         {
             foreach (Form frmbase in this.MdiChildren)
             {
-                if (frmbase is frmSatisIrsaliye)
+                if (frmbase.GetType() == typeof(frmSatisIrsaliye))
                 {
                     if (frmbase.WindowState == FormWindowState.Minimized)
                         frmbase.WindowState = FormWindowState.Normal;

@@ -60,9 +60,27 @@ namespace Pellelix
         /// instead of logging in once per row.
         /// </summary>
         ECheckFaturaServis.ELogoMethodsSvc svcDown;
+        /// <summary>
+        /// The parts that differ between the reconciliation screens; each screen overrides them.
+        /// </summary>
+        protected virtual string Baslik => "Satış İrsaliyeleri";
+        protected virtual BelgeTip Tip => BelgeTip.EIrsaliye;
+        protected virtual string BelgeAdi => "İrsaliye";
+        protected virtual string MailBaslik => "E-İrsaliye";
+        protected virtual string MailBelgeler => "e-irsaliyeler";
+        protected virtual string DosyaKlasoru => StaticClass.SatisIrsDosyaYolu;
+        protected virtual List<NetsisFaturalari> NetsisBelgeleri(DateTime bas, DateTime bit) => NetsisSatisIrsaliye(bas, bit);
+        protected virtual ServiceResult LogoBelgeleri(ELogoMethodsSvc svc, DateTime bas, DateTime bit) =>
+            svc.GetDocuments(ECheckFaturaServis.Tools.DOCUMENTTYPE.shipment, ECheckFaturaServis.Tools.OPTYPE.sale, bas, bit, ECheckFaturaServis.Tools.DATEBY.SHIPDATE);
+        /// <summary>
+        /// The type of a row found only in Netsis, from whether its account is an e-invoice taxpayer.
+        /// </summary>
+        protected virtual BelgeTip NetsisBelgeTipi(bool mukellef) => Tip;
+
         public frmSatisIrsaliye()
         {
             InitializeComponent();
+            Text = Baslik;
             try
             {
                 // The layout is loaded under the form's Text as its key, matching the save made in
@@ -109,7 +127,7 @@ namespace Pellelix
                 ELogoMethodsSvc svcLogo = new ELogoMethodsSvc();
                 // The session is used only for this one query and is closed at once. Viewing,
                 // downloading and mailing each open their own session.
-                var logoFaturalari = svcLogo.GetDocuments(ECheckFaturaServis.Tools.DOCUMENTTYPE.shipment, ECheckFaturaServis.Tools.OPTYPE.sale, basTarih, bitTarih, ECheckFaturaServis.Tools.DATEBY.SHIPDATE);
+                var logoFaturalari = LogoBelgeleri(svcLogo, basTarih, bitTarih);
                 svcLogo.Logout();
                 var result = new List<LogoFaturalari>();
                 // When the provider returns no data, result stays empty, so every Netsis row falls
@@ -135,7 +153,7 @@ namespace Pellelix
 
                 // Every Netsis row ends up in the list exactly once, either paired or marked as
                 // missing at the provider.
-                List<NetsisFaturalari> NetsisFaturalari = NetsisSatisIrsaliye(basTarih, bitTarih);
+                List<NetsisFaturalari> NetsisFaturalari = NetsisBelgeleri(basTarih, bitTarih);
                 foreach (var item in NetsisFaturalari)
                 {
                     string efatNo = "";
@@ -178,11 +196,11 @@ namespace Pellelix
                             NetsisKalemAdedi = item.KalemAdedi,
                             NetsisKdvToplam = Convert.ToDouble(item.KdvToplam),
                             NetsisSatirIskToplam = Convert.ToDouble(item.SatirIskToplam),
-                            StatusCode = StatusCode.Uygun,
+                            StatusCode = StatusCode.NetsisVarLogoVar,
                             GenelToplamFarki = logoFatura.GenelToplam - Convert.ToDouble(item.GenelToplam),
                             EkAciklama = item.GibBelgeNo == logoFatura.EFatBelgeNo ? "" : "Netsis Gib Numarası Yanlış Girilmiş",
-                            BelgeTip = BelgeTip.Irsaliye,
-                            BelgeTipAciklama = BelgeTip.Irsaliye.GetEnumDescription(),
+                            BelgeTip = Tip,
+                            BelgeTipAciklama = Tip.GetEnumDescription(),
                             ProfileID = logoFatura.ProfileID,
                             Status = logoFatura.Status
                         });
@@ -194,7 +212,7 @@ namespace Pellelix
                     else
                     {
                         CariBilgi carbil = CariBilgiler(item.CariKod);
-                        MukellefMi(carbil.Vkn, item.BelgeTarih);
+                        BelgeTip tip = NetsisBelgeTipi(MukellefMi(carbil.Vkn, item.BelgeTarih));
                         // Rows found only in Netsis get empty provider fields and zero provider
                         // totals.
                         FaturaGenelBilgListesi.Add(new FaturaGenelBilgileri
@@ -223,9 +241,11 @@ namespace Pellelix
                             NetsisKalemAdedi = item.KalemAdedi,
                             NetsisKdvToplam = Convert.ToDouble(item.KdvToplam),
                             NetsisSatirIskToplam = Convert.ToDouble(item.SatirIskToplam),
-                            StatusCode = StatusCode.LogodaGelmedi,
+                            StatusCode = StatusCode.NetsisVarLogoYok,
                             GenelToplamFarki = -1,
-                            EkAciklama = "İrsaliye E-Logo'da bulunamadı."
+                            EkAciklama = BelgeAdi + " E-Logo'da bulunamadı.",
+                            BelgeTip = tip,
+                            BelgeTipAciklama = tip.GetEnumDescription()
                         });
                         item.KullanildiMi = true;
                     }
@@ -261,11 +281,11 @@ namespace Pellelix
                         NetsisKalemAdedi = 0,
                         NetsisKdvToplam = 0,
                         NetsisSatirIskToplam = 0,
-                        StatusCode = StatusCode.NetsiseGelmedi,
+                        StatusCode = StatusCode.NetsisYokLogoVar,
                         GenelToplamFarki = -1,
-                        EkAciklama = "Fatura Netsis'te bulunamadı.",
-                        BelgeTip = BelgeTip.Irsaliye,
-                        BelgeTipAciklama = BelgeTip.Irsaliye.GetEnumDescription(),
+                        EkAciklama = BelgeAdi + " Netsis'te bulunamadı.",
+                        BelgeTip = Tip,
+                        BelgeTipAciklama = Tip.GetEnumDescription(),
                         ProfileID = item.ProfileID,
                         Status = item.Status
                     });
@@ -286,11 +306,11 @@ namespace Pellelix
                 {
                     MessageBox.Show("Belge Bulunamadı");
                 }
-                int Sorunyok = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.Uygun).Count();
+                int Sorunyok = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.NetsisVarLogoVar).Count();
                 btnSorunYok.Text = "Sorun Yok(" + Sorunyok + ")";
-                int NetsisErisim = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.NetsiseGelmedi).Count();
+                int NetsisErisim = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.NetsisYokLogoVar).Count();
                 btnNetsisdeYok.Text = "Netsiste Olmayanlar(" + NetsisErisim + ")";
-                int LogoErisim = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.LogodaGelmedi).Count();
+                int LogoErisim = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.NetsisVarLogoYok).Count();
                 btnLogodaYok.Text = "Logoda Olmayanlar(" + LogoErisim + ")";
                 btnFiltrele.Text = "Listele(" + FaturaGenelBilgListesi.Count + ")";
                 // The loading panel is closed on both the normal path and the error path.
@@ -311,17 +331,17 @@ namespace Pellelix
                 // Negative handles are not data rows, so they are skipped. Green means matched,
                 // red means missing at the provider, and blue means missing in Netsis.
                 StatusCode durum = (StatusCode)gvFaturalar.GetRowCellValue(e.RowHandle, "StatusCode");
-                if (durum == StatusCode.Uygun)
+                if (durum == StatusCode.NetsisVarLogoVar)
                 {
                     e.Appearance.BackColor = Color.MediumSeaGreen;
                     e.Appearance.BackColor2 = Color.White;
                 }
-                if (durum == StatusCode.LogodaGelmedi)
+                if (durum == StatusCode.NetsisVarLogoYok)
                 {
                     e.Appearance.BackColor = Color.IndianRed;
                     e.Appearance.BackColor2 = Color.White;
                 }
-                if (durum == StatusCode.NetsiseGelmedi)
+                if (durum == StatusCode.NetsisYokLogoVar)
                 {
                     e.Appearance.BackColor = Color.CornflowerBlue;
                     e.Appearance.BackColor2 = Color.White;
@@ -336,7 +356,7 @@ namespace Pellelix
                 // Before any Listele run the list is empty and the click does nothing.
                 if (FaturaGenelBilgListesi.Count > 0)
                 {
-                    var result = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.Uygun).ToList();
+                    var result = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.NetsisVarLogoVar).ToList();
                     grFaturalar.DataSource = result;
                     grFaturalar.RefreshDataSource();
                 }
@@ -353,7 +373,7 @@ namespace Pellelix
             {
                 if (FaturaGenelBilgListesi.Count > 0)
                 {
-                    var result = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.NetsiseGelmedi).ToList();
+                    var result = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.NetsisYokLogoVar).ToList();
                     grFaturalar.DataSource = result;
                     grFaturalar.RefreshDataSource();
                 }
@@ -370,7 +390,7 @@ namespace Pellelix
             {
                 if (FaturaGenelBilgListesi.Count > 0)
                 {
-                    var result = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.LogodaGelmedi).ToList();
+                    var result = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.NetsisVarLogoYok).ToList();
                     grFaturalar.DataSource = result;
                     grFaturalar.RefreshDataSource();
                 }
@@ -400,7 +420,7 @@ namespace Pellelix
                     MessageBox.Show("Belge Tipi Matbu olduğu için görüntülenemez.");
                     return;
                 }
-                if (StatusCode == StatusCode.LogodaGelmedi)
+                if (StatusCode == StatusCode.NetsisVarLogoYok)
                 {
                     MessageBox.Show("Belge E-Logo'da bulunamadı.");
                     return;
@@ -415,12 +435,12 @@ namespace Pellelix
                     // A provider document can be fetched only when a UUID is present and the
                     // provider side exists, that is, when the row is matched or missing only in
                     // Netsis.
-                    if (!string.IsNullOrWhiteSpace(efatUuid) && (StatusCode == StatusCode.Uygun || StatusCode == StatusCode.NetsiseGelmedi))
+                    if (!string.IsNullOrWhiteSpace(efatUuid) && (StatusCode == StatusCode.NetsisVarLogoVar || StatusCode == StatusCode.NetsisYokLogoVar))
                     {
                         ECheckFaturaServis.Tools.DOCUMENTTYPE docType;
-                        // Only Fatura and EArsiv are mapped explicitly. Every other type,
+                        // Only EFatura and EArsiv are mapped explicitly. Every other type,
                         // including rows of this screen, is requested as a shipment.
-                        if (belgeTip == BelgeTip.Fatura)
+                        if (belgeTip == BelgeTip.EFatura)
                             docType = ECheckFaturaServis.Tools.DOCUMENTTYPE.invoice;
                         else if (belgeTip == BelgeTip.EArsiv)
                             docType = ECheckFaturaServis.Tools.DOCUMENTTYPE.earchive;
@@ -460,7 +480,7 @@ namespace Pellelix
             {
                 int rowHandle = gvFaturalar.FocusedRowHandle;
                 StatusCode StatusCode = (StatusCode)gvFaturalar.GetRowCellValue(rowHandle, "StatusCode");
-                if (StatusCode == StatusCode.NetsiseGelmedi)
+                if (StatusCode == StatusCode.NetsisYokLogoVar)
                 {
                     MessageBox.Show("Fatura Netsis'te bulunamadı.");
                     return;
@@ -473,7 +493,7 @@ namespace Pellelix
 
                     // Line items can be shown only for rows that have a Netsis document number,
                     // that is, rows that are matched or missing only at the provider.
-                    if (!string.IsNullOrWhiteSpace(NetsisBelgeNo) && (StatusCode == StatusCode.Uygun || StatusCode == StatusCode.LogodaGelmedi))
+                    if (!string.IsNullOrWhiteSpace(NetsisBelgeNo) && (StatusCode == StatusCode.NetsisVarLogoVar || StatusCode == StatusCode.NetsisVarLogoYok))
                     {
                         var faturakalemleri = AllMetods.NetsisFaturaKalemleri(NetsisBelgeNo);
                         FaturaKalemleri fkalem = new FaturaKalemleri
@@ -514,12 +534,12 @@ namespace Pellelix
                 var rowHandles = gvFaturalar.GetSelectedRows().ToList();
                 ELogoMethodsSvc svcLogo = new ELogoMethodsSvc();
                 string aciklama = "";
-                string aciklamaBaslik = "E-İrsaliye";
+                string aciklamaBaslik = MailBaslik;
                 foreach (var rowHandle in rowHandles)
                 {
                     BelgeTip belgeTip = (BelgeTip)gvFaturalar.GetRowCellValue(rowHandle, "BelgeTip");
                     StatusCode StatusCode = (StatusCode)gvFaturalar.GetRowCellValue(rowHandle, "StatusCode");
-                    if (belgeTip != BelgeTip.Matbu && StatusCode != StatusCode.LogodaGelmedi)
+                    if (belgeTip != BelgeTip.Matbu && StatusCode != StatusCode.NetsisVarLogoYok)
                     {
                         if (rowHandle >= 0)
                         {
@@ -529,10 +549,10 @@ namespace Pellelix
 
                             if (!string.IsNullOrWhiteSpace(efatUuid))
                             {
-                                if (StatusCode == StatusCode.Uygun || StatusCode == StatusCode.NetsiseGelmedi)
+                                if (StatusCode == StatusCode.NetsisVarLogoVar || StatusCode == StatusCode.NetsisYokLogoVar)
                                 {
                                     ECheckFaturaServis.Tools.DOCUMENTTYPE docType;
-                                    if (belgeTip == BelgeTip.Fatura)
+                                    if (belgeTip == BelgeTip.EFatura)
                                         docType = ECheckFaturaServis.Tools.DOCUMENTTYPE.invoice;
                                     else if (belgeTip == BelgeTip.EArsiv)
                                         docType = ECheckFaturaServis.Tools.DOCUMENTTYPE.earchive;
@@ -555,7 +575,7 @@ namespace Pellelix
                 }
                 // For example, with two documents for accounts A and B the body reads "A,B,
                 // firmasına ait e-irsaliyeler ektedir. Bilginize."
-                aciklama += " firmasına ait e-irsaliyeler ektedir. Bilginize.";
+                aciklama += " firmasına ait " + MailBelgeler + " ektedir. Bilginize.";
                 MailBilgileri mail = new MailBilgileri(aciklamaBaslik, aciklama);
                 mail.dosyaYollari = dosyalar;
                 // The selection is cleared only when the mail dialog returns OK, so a cancelled
@@ -597,9 +617,9 @@ namespace Pellelix
                     return;
                 }
                 // One folder per filter range. For example, a range from 1 to 28 February gives a
-                // name like 01.02.YYYY-28.02.YYYY under SatisIrsDosyaYolu.
+                // name like 01.02.YYYY-28.02.YYYY under the screen's folder (DosyaKlasoru).
                 string aradakiTarih = dtFiltreBasTarih.DateTime.ToString("dd.MM.yyyy") + "-" + dtFiltreBitTarih.DateTime.ToString("dd.MM.yyyy");
-                string dosyaYolu = StaticClass.SatisIrsDosyaYolu + "\\" + aradakiTarih;
+                string dosyaYolu = DosyaKlasoru + "\\" + aradakiTarih;
                 try
                 {
                     // A folder creation error is ignored, and the downloads still target this
@@ -645,7 +665,7 @@ namespace Pellelix
                 {
                     return;
                 }
-                if (StatusCode == StatusCode.LogodaGelmedi)
+                if (StatusCode == StatusCode.NetsisVarLogoYok)
                 {
                     return;
                 }
@@ -656,10 +676,10 @@ namespace Pellelix
 
                     if (!string.IsNullOrWhiteSpace(efatUuid))
                     {
-                        if (StatusCode == StatusCode.Uygun || StatusCode == StatusCode.NetsiseGelmedi)
+                        if (StatusCode == StatusCode.NetsisVarLogoVar || StatusCode == StatusCode.NetsisYokLogoVar)
                         {
                             ECheckFaturaServis.Tools.DOCUMENTTYPE docType;
-                            if(belgeTip == BelgeTip.Fatura)
+                            if(belgeTip == BelgeTip.EFatura)
                                 docType = ECheckFaturaServis.Tools.DOCUMENTTYPE.invoice;
                             else if (belgeTip == BelgeTip.EArsiv)
                                 docType = ECheckFaturaServis.Tools.DOCUMENTTYPE.earchive;
