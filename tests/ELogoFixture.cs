@@ -57,6 +57,6 @@ namespace Pellelix.Tests
 
         void Save() => File.WriteAllText(Path.Combine(DataFolder, "documents.json"), documents.ToString());
 
-        public void Dispose() { try { server.Kill(); } catch { } }
+        public void Dispose() { try { server.Kill(); server.WaitForExit(); } catch { } }
     }
 }
