@@ -76,7 +76,6 @@ namespace Pellelix.Tests
             StaticClass.SatisFatDosyaYolu = klasor;
             StaticClass.MailAdres = "muhasebe@example.com"; StaticClass.MailSifre = "posta"; StaticClass.MailUnvan = "Örnek";
             StaticClass.SmptAdres = "127.0.0.1"; StaticClass.SmptPort = mail.Port.ToString(); StaticClass.Ssl = false;
-            int postaSayisi = mail.Messages().Length;
             Ui.Run(() =>
             {
                 var frm = new frmSatisFat();
@@ -128,8 +127,7 @@ namespace Pellelix.Tests
             });
             var inen = Directory.GetFiles(Path.Combine(klasor, "01.03.2024-31.03.2024")).Select(Path.GetFileName).OrderBy(s => s);
             Assert.Equal(new[] { "EFT2024000000001.pdf", "EFT2024000000009.pdf" }, inen);
-            var mesaj = mail.Messages().Skip(postaSayisi).Single();
-            Assert.Contains("alici@example.com", mesaj);
+            var mesaj = Assert.Single(mail.Messages(), m => m.Contains("alici@example.com"));
             Assert.Contains("EFT2024000000001.pdf", mesaj);
             Assert.Contains("EFT2024000000009.pdf", mesaj);
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -62,6 +63,17 @@ namespace Pellelix.Tests
         }
 
         public static T Acik<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault();
+
+        /// <summary>
+        /// Closes a window without its FormClosed handlers: frmMenu ends the program there
+        /// (Application.Exit), which would end the tests' message loop too.
+        /// </summary>
+        public static void Kapat(Form f)
+        {
+            var olaylar = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            olaylar[typeof(Form).GetField("FormClosedEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)] = null;
+            f.Close();
+        }
 
         /// <summary>A control or field of a form, by its designer name.</summary>
         public static T Alan<T>(object form, string ad)

@@ -111,13 +111,14 @@ namespace Pellelix
             if (sube.diger != null)
                 StaticClass.MerkezMi = sube.diger.merkezMi;
 
-            // The choice window stays hidden while the branch's windows run.
+            // The choice window stays hidden while the branch's windows run, and the program ends
+            // with them.
             Hide();
             if (sube.prmKayit)
                 new frmMenu().ShowDialog();
             else
                 new frmParametreler_1(sirketList).ShowDialog();
-            Show();
+            Close();
         }
     }
 }
