@@ -47,6 +47,10 @@ namespace Pellelix.Tests
         static RegistryKey Kayit() => RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry64)
             .CreateSubKey("SOFTWARE\\SelteRia\\" + StaticClass.UygulamaAciklama);
 
+        /// <summary>The tests' licence values leave the user's registry with them.</summary>
+        static void KayitSil() => RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry64)
+            .DeleteSubKeyTree("SOFTWARE\\SelteRia\\" + StaticClass.UygulamaAciklama, false);
+
         [Fact]
         public void UnlicensedStartAsksTheLicenceServiceAndShowsFrmLisans()
         {
@@ -58,11 +62,18 @@ namespace Pellelix.Tests
                 rsg.SetValue("CariSifresi", IniFiles.Sifrele("sifre", Encoding.Unicode));
             }
             bool lisansFormu = false;
-            Ui.Run(() =>
+            try
             {
-                Ui.Sonra<frmLisans>(f => { lisansFormu = true; f.Close(); });
-                typeof(frmLisans).Assembly.EntryPoint.Invoke(null, null);
-            });
+                Ui.Run(() =>
+                {
+                    Ui.Sonra<frmLisans>(f => { lisansFormu = true; f.Close(); });
+                    typeof(frmLisans).Assembly.EntryPoint.Invoke(null, null);
+                });
+            }
+            finally
+            {
+                KayitSil();
+            }
             Assert.True(lisansFormu);
             Assert.StartsWith("POST /FenberixLisans/LisansWcfServis.FenberixLisansService.svc", sunucu.IlkSatir.Result);
         }
@@ -112,6 +123,7 @@ namespace Pellelix.Tests
             finally
             {
                 StaticClass.sunucuAdresi = eskiAdres;
+                KayitSil();
             }
         }
     }

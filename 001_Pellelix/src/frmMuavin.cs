@@ -10,7 +10,7 @@ namespace Pellelix
     /// Purchase invoices stand on the account's credit side, sales and e-archive invoices on its
     /// debit side.
     /// </summary>
-    public partial class frmMuavin : DevExpress.XtraEditors.XtraForm
+    public class frmMuavin : frmListeRaporu
     {
         public class MuavinSatiri
         {
@@ -26,16 +26,12 @@ namespace Pellelix
 
         public frmMuavin()
         {
-            InitializeComponent();
-            DateTime bugun = DateTime.Now.AddMonths(-1);
-            dtFiltreBasTarih.DateTime = new DateTime(bugun.Year, bugun.Month, 1);
-            dtFiltreBitTarih.DateTime = dtFiltreBasTarih.DateTime.AddMonths(1).AddDays(-1);
+            Text = "Muavin Raporu";
+            Kolonlar("CariKod:Cari Kodu", "CariAdi:Cari Adı", "Tarih:Tarih", "BelgeNo:Belge No", "Aciklama:Açıklama", "Borc:Borç", "Alacak:Alacak", "Bakiye:Bakiye");
         }
 
-        private void btnListele_Click(object sender, EventArgs e)
+        protected override object Listele(DateTime bas, DateTime bit)
         {
-            DateTime bas = dtFiltreBasTarih.DateTime;
-            DateTime bit = dtFiltreBitTarih.DateTime;
             var satirlar = AllMetods.NetsisAlisFaturalari(bas, bit).Select(f => Satir(f, "Alış Faturası", 0, f.GenelToplam))
                 .Concat(AllMetods.NetsisSatisFaturalari(bas, bit).Select(f => Satir(f, "Satış Faturası", f.GenelToplam, 0)))
                 .Concat(AllMetods.NetsisSatisArsivFaturalari(bas, bit).Select(f => Satir(f, "E-Arşiv Faturası", f.GenelToplam, 0)))
@@ -55,8 +51,7 @@ namespace Pellelix
                     cariAdlari[satir.CariKod] = AllMetods.CariBilgiler(satir.CariKod).CariIsim;
                 satir.CariAdi = cariAdlari[satir.CariKod];
             }
-            grRapor.DataSource = satirlar;
-            grRapor.RefreshDataSource();
+            return satirlar;
         }
 
         static MuavinSatiri Satir(NetsisFaturalari fatura, string aciklama, decimal borc, decimal alacak)

@@ -9,21 +9,16 @@ namespace Pellelix
     /// <summary>
     /// KDV Raporu: the VAT base and VAT of the period per branch, VAT rate and kind.
     /// </summary>
-    public partial class frmRapor : DevExpress.XtraEditors.XtraForm
+    public class frmRapor : frmListeRaporu
     {
         public frmRapor()
         {
-            InitializeComponent();
-            // The default range is the whole previous calendar month, as on the other screens.
-            DateTime bugun = DateTime.Now.AddMonths(-1);
-            dtFiltreBasTarih.DateTime = new DateTime(bugun.Year, bugun.Month, 1);
-            dtFiltreBitTarih.DateTime = dtFiltreBasTarih.DateTime.AddMonths(1).AddDays(-1);
+            Text = "KDV Raporu";
+            Kolonlar("SubeKodu:Şube", "TipAciklama:Tip", "KdvOran:KDV Oranı", "Matrah:Matrah", "KdvTutar:KDV Tutarı");
         }
 
-        private void btnListele_Click(object sender, EventArgs e)
+        protected override object Listele(DateTime bas, DateTime bit)
         {
-            DateTime bas = dtFiltreBasTarih.DateTime;
-            DateTime bit = dtFiltreBitTarih.DateTime;
             var liste = new List<MatrahKdvBilgi>();
             foreach (short sube in AllMetods.Subeler(bas, bit))
             {
@@ -32,8 +27,7 @@ namespace Pellelix
                 Ekle(liste, sube, RaporTip.Satis, AllMetods.SatisMatrahi(bas, bit, sube));
                 Ekle(liste, sube, RaporTip.SatiIade, AllMetods.SatisIadeMAtrahi(bas, bit, sube));
             }
-            grRapor.DataSource = liste;
-            grRapor.RefreshDataSource();
+            return liste;
         }
 
         static void Ekle(List<MatrahKdvBilgi> liste, short sube, RaporTip tip, List<KdvBilgi> satirlar)

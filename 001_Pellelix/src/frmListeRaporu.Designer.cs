@@ -1,6 +1,6 @@
 namespace Pellelix
 {
-    partial class frmMuavin
+    partial class frmListeRaporu
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel panel1;
@@ -8,15 +8,7 @@ namespace Pellelix
         private DevExpress.XtraEditors.DateEdit dtFiltreBitTarih;
         private DevExpress.XtraEditors.SimpleButton btnListele;
         private DevExpress.XtraGrid.GridControl grRapor;
-        private DevExpress.XtraGrid.Views.Grid.GridView gvRapor;
-        private DevExpress.XtraGrid.Columns.GridColumn gcCariKod;
-        private DevExpress.XtraGrid.Columns.GridColumn gcCariAdi;
-        private DevExpress.XtraGrid.Columns.GridColumn gcTarih;
-        private DevExpress.XtraGrid.Columns.GridColumn gcBelgeNo;
-        private DevExpress.XtraGrid.Columns.GridColumn gcAciklama;
-        private DevExpress.XtraGrid.Columns.GridColumn gcBorc;
-        private DevExpress.XtraGrid.Columns.GridColumn gcAlacak;
-        private DevExpress.XtraGrid.Columns.GridColumn gcBakiye;
+        protected DevExpress.XtraGrid.Views.Grid.GridView gvRapor;
 
         protected override void Dispose(bool disposing)
         {
@@ -37,14 +29,6 @@ namespace Pellelix
             this.btnListele = new DevExpress.XtraEditors.SimpleButton();
             this.grRapor = new DevExpress.XtraGrid.GridControl();
             this.gvRapor = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.gcCariKod = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gcCariAdi = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gcTarih = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gcBelgeNo = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gcAciklama = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gcBorc = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gcAlacak = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gcBakiye = new DevExpress.XtraGrid.Columns.GridColumn();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -85,59 +69,17 @@ namespace Pellelix
             // 
             // gvRapor
             // 
-            this.gvRapor.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gcCariKod, this.gcCariAdi, this.gcTarih, this.gcBelgeNo, this.gcAciklama, this.gcBorc, this.gcAlacak, this.gcBakiye });
             this.gvRapor.GridControl = this.grRapor;
             this.gvRapor.Name = "gvRapor";
             this.gvRapor.OptionsBehavior.ReadOnly = true;
-            this.gcCariKod.Caption = "Cari Kodu";
-            this.gcCariKod.FieldName = "CariKod";
-            this.gcCariKod.Name = "gcCariKod";
-            this.gcCariKod.Visible = true;
-            this.gcCariKod.VisibleIndex = 0;
-            this.gcCariAdi.Caption = "Cari Adı";
-            this.gcCariAdi.FieldName = "CariAdi";
-            this.gcCariAdi.Name = "gcCariAdi";
-            this.gcCariAdi.Visible = true;
-            this.gcCariAdi.VisibleIndex = 1;
-            this.gcTarih.Caption = "Tarih";
-            this.gcTarih.FieldName = "Tarih";
-            this.gcTarih.Name = "gcTarih";
-            this.gcTarih.Visible = true;
-            this.gcTarih.VisibleIndex = 2;
-            this.gcBelgeNo.Caption = "Belge No";
-            this.gcBelgeNo.FieldName = "BelgeNo";
-            this.gcBelgeNo.Name = "gcBelgeNo";
-            this.gcBelgeNo.Visible = true;
-            this.gcBelgeNo.VisibleIndex = 3;
-            this.gcAciklama.Caption = "Açıklama";
-            this.gcAciklama.FieldName = "Aciklama";
-            this.gcAciklama.Name = "gcAciklama";
-            this.gcAciklama.Visible = true;
-            this.gcAciklama.VisibleIndex = 4;
-            this.gcBorc.Caption = "Borç";
-            this.gcBorc.FieldName = "Borc";
-            this.gcBorc.Name = "gcBorc";
-            this.gcBorc.Visible = true;
-            this.gcBorc.VisibleIndex = 5;
-            this.gcAlacak.Caption = "Alacak";
-            this.gcAlacak.FieldName = "Alacak";
-            this.gcAlacak.Name = "gcAlacak";
-            this.gcAlacak.Visible = true;
-            this.gcAlacak.VisibleIndex = 6;
-            this.gcBakiye.Caption = "Bakiye";
-            this.gcBakiye.FieldName = "Bakiye";
-            this.gcBakiye.Name = "gcBakiye";
-            this.gcBakiye.Visible = true;
-            this.gcBakiye.VisibleIndex = 7;
             // 
-            // frmMuavin
+            // frmRapor
             // 
             this.ClientSize = new System.Drawing.Size(900, 560);
             this.Controls.Add(this.grRapor);
             this.Controls.Add(this.panel1);
             this.IconOptions.Image = global::Pellelix.Properties.Resources.PELLELIX_Kucuk___Red;
-            this.Name = "frmMuavin";
-            this.Text = "Muavin Raporu";
+            this.Name = "frmListeRaporu";
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
         }
