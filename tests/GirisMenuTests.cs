@@ -68,7 +68,7 @@ namespace Pellelix.Tests
         }
 
         [Fact]
-        public void MenuMakesTheBranchFoldersAndOpensEachScreenOnce()
+        public void MenuMakesTheBranchFoldersOpensEachScreenOnceAndAsksBeforeClosing()
         {
             StaticClass.NetsisSirket = "MNU2024";
             StaticClass.NetsisIsletmeText = "Ana";
@@ -87,6 +87,11 @@ namespace Pellelix.Tests
                 foreach (var ad in dugmeler)
                     Ui.Alan<BarItem>(menu, ad).PerformClick();
                 Assert.Equal(acilan, menu.MdiChildren);
+
+                Ui.Cevap = DialogResult.No;
+                Ui.Kapat(menu);
+                Assert.Equal("Uygulamayı kapatmak istiyor musunuz?", Ui.Mesajlar.Last());
+                Assert.True(menu.Visible);
                 menu.Hide();
             });
             Assert.EndsWith("SatisFaturalari", StaticClass.SatisFatDosyaYolu);

@@ -265,7 +265,7 @@ namespace Pellelix
                     // The new instance is started before this one is killed, so a failed start
                     // leaves the current window running. Kill skips FormClosing, so switching
                     // company never shows the exit confirmation.
-                    System.Diagnostics.Process.Start(Application.StartupPath + @"\PELLELIX.exe");
+                    System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "PELLELIX.exe"));
                     System.Diagnostics.Process.GetCurrentProcess().Kill();
                 }
                 catch { }
