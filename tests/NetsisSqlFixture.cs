@@ -2,8 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using ECheckData;
 using ECheckData.Data;
 using Xunit;
@@ -29,20 +27,14 @@ namespace Pellelix.Tests
 
         public NetsisSqlFixture()
         {
-            var kok = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(kok, "Pellelix.slnx")))
-                kok = Path.GetDirectoryName(kok.TrimEnd('/'));
-            var tmp = Path.Combine(Path.GetTempPath(), "netsis_" + Path.GetRandomFileName());
+            var tmp = Support.TempDir();
             DataDir = Directory.CreateDirectory(Path.Combine(tmp, "data")).FullName;
             Log = Path.Combine(tmp, "netsis_sql.log");
             StaticClass.DosyaYolu = Path.Combine(tmp, "hata.log");
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            int port = Support.FreePort();
             Server = "127.0.0.1," + port;
             sunucu = Process.Start(new ProcessStartInfo("/usr/bin/python3",
-                $"\"{Path.Combine(kok, "stubs", "NetsisSql", "netsis_sql.py")}\" --port {port} --data \"{DataDir}\" --user {User} --password {Password} --create deneme")
+                $"\"{Path.Combine(Support.RepoRoot, "stubs", "NetsisSql", "netsis_sql.py")}\" --port {port} --data \"{DataDir}\" --user {User} --password {Password} --create deneme")
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             sunucu.ErrorDataReceived += (s, e) => { if (e.Data != null) File.AppendAllText(Log, e.Data + "\n"); };
             sunucu.BeginErrorReadLine();

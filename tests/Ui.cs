@@ -55,13 +55,6 @@ namespace Pellelix.Tests
             adimlar.Add(f => f is T t && f.Visible ? () => adim(t) : (Action)null);
         }
 
-        /// <summary>Pumps the message loop for a while, so that shown forms load and paint.</summary>
-        public static void Bekle(int ms = 300)
-        {
-            var son = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < son) { Application.DoEvents(); Thread.Sleep(10); }
-        }
-
         public static T Acik<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault();
 
         /// <summary>
