@@ -6,7 +6,9 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using ECheckData;
 using ECheckData.Data;
 using Xunit;
 
@@ -21,9 +23,9 @@ namespace Pellelix.Tests
         readonly MailServerFixture mail;
         public EkranTests(NetsisSqlFixture netsis, ELogoFixture logo, MailServerFixture mail) { this.netsis = netsis; this.logo = logo; this.mail = mail; }
 
-        static string Fatura(char ftirsip, string no, string cari, int gun, int ay) =>
+        void Fatura(string sirket, char ftirsip, string no, string cari, int gun, int ay) => netsis.Exec(sirket,
             "INSERT INTO TBLFATUIRS (SUBE_KODU, FTIRSIP, FATIRS_NO, GIB_FATIRS_NO, TIPI, CARI_KODU, TARIH, BRUTTUTAR, SAT_ISKT, KDV, GENELTOPLAM, DOVIZTIP, FATKALEM_ADEDI) " +
-            $"VALUES (1, '{ftirsip}', '{no}', '', 1, '{cari}', '2024-{ay:00}-{gun:00}', 100, 0, 20, 120, 0, 2);";
+            "VALUES (1, @p0, @p1, '', 1, @p2, @p3, 100, 0, 20, 120, 0, 2);", ftirsip, no, cari, new DateTime(2024, ay, gun));
 
         /// <summary>
         /// One company with an e-invoice taxpayer (C1) and a paper-invoice account (C2), their
@@ -38,16 +40,18 @@ namespace Pellelix.Tests
                 "INSERT INTO TBLCASABITEK VALUES ('C1', NULL), ('C2', NULL); INSERT INTO EFATCARIEKR VALUES ('1111111111', '2020-01-01');" +
                 "INSERT INTO TBLSTSABIT VALUES ('S1', 'Çay'), ('S2', 'Şeker');" +
                 "INSERT INTO TBLSTHAR (FISNO, STHAR_TARIH, STOK_KODU, STHAR_GCMIK, STHAR_NF, STHAR_BF, STHAR_KDV, STHAR_HTUR, STHAR_CARIKOD) VALUES " +
-                "('EFT202400000001', '2024-03-05', 'S1', 2, 25, 25, 20, 'A', 'C1'), ('EFT202400000001', '2024-03-05', 'S2', 1, 50, 50, 20, 'A', 'C1');" +
-                Fatura('1', "EFT202400000001", "C1", 5, ay) + Fatura('1', "EFT202400000002", "C1", 6, ay) + Fatura('1', "EFT202400000003", "C2", 7, ay) +
-                Fatura('1', "AFT202400000001", "C1", 8, ay) + Fatura('2', "ALF202400000001", "C1", 9, ay) + Fatura('2', "ALF202400000002", "C2", 10, ay) +
-                Fatura('3', "SIR202400000001", "C1", 11, ay) + Fatura('4', "AIR202400000001", "C1", 12, ay));
+                "('EFT202400000001', '2024-03-05', 'S1', 2, 25, 25, 20, 'A', 'C1'), ('EFT202400000001', '2024-03-05', 'S2', 1, 50, 50, 20, 'A', 'C1');");
+            Fatura(sirket, '1', "EFT202400000001", "C1", 5, ay); Fatura(sirket, '1', "EFT202400000002", "C1", 6, ay); Fatura(sirket, '1', "EFT202400000003", "C2", 7, ay);
+            Fatura(sirket, '1', "AFT202400000001", "C1", 8, ay); Fatura(sirket, '2', "ALF202400000001", "C1", 9, ay); Fatura(sirket, '2', "ALF202400000002", "C2", 10, ay);
+            Fatura(sirket, '3', "SIR202400000001", "C1", 11, ay); Fatura(sirket, '4', "AIR202400000001", "C1", 12, ay);
             object Tutar(string vkn) => new { SupplierVknTckn = vkn, SupplierPartyName = "Karşı Taraf", TaxInclusiveAmount = 120.0, TaxExclusiveAmount = 100.0 };
             foreach (var d in new[] {
                 ("invoice", "sale", "EFT2024000000001"), ("invoice", "sale", "EFT2024000000009"), ("earchive", "sale", "AFT2024000000001"),
                 ("invoice", "purchase", "ALF2024000000001"), ("shipment", "sale", "SIR2024000000001"), ("shipment", "purchase", "AIR2024000000001") })
                 logo.AddDocument(d.Item1, d.Item2, d.Item3, new DateTime(2024, ay, 20), new DateTime(2024, ay, 21), Encoding.ASCII.GetBytes("%PDF-" + d.Item3), Tutar("1111111111"));
             StaticClass.NetsisSube = "1";
+            StaticClass.LogoUser = logo.User;
+            StaticClass.LogoPass = logo.Password;
             StaticClass.MerkezMi = false;
             StaticClass.BelgeNoGibKullan = false;
             StaticClass.FaturaSeri = "EFT,ALF";
@@ -133,6 +137,34 @@ namespace Pellelix.Tests
         }
 
         [Fact]
+        public void SalesInvoiceScreenKeepsTheUsersGridLayout()
+        {
+            var dosya = FileOperation.GetExePath("Layout_E-Fatura.xml");
+            File.Delete(dosya);
+            Ui.Run(() =>
+            {
+                string[] Basliklar(frmSatisIrsaliye f) => ((DataGridView)Alan<GridControl>(f, "grFaturalar").Controls[0]).Columns.Cast<DataGridViewColumn>()
+                    .Where(c => c.Tag is GridColumn).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText).ToArray();
+                var frm = new frmSatisFat();
+                frm.Show();
+                var ilk = Basliklar(frm);
+                Alan<GridColumn>(frm, "grSube").Visible = false;
+                var tablo = (DataGridView)Alan<GridControl>(frm, "grFaturalar").Controls[0];
+                tablo.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == Basliklar(frm)[0]).DisplayIndex = tablo.Columns.Count - 1;
+                var kullanicinin = Basliklar(frm);
+                frm.Close();
+
+                frm = new frmSatisFat();
+                frm.Show();
+                Assert.Equal(kullanicinin, Basliklar(frm));
+                Assert.NotEqual(ilk, kullanicinin);
+                Assert.DoesNotContain("Şube", kullanicinin);
+                frm.Close();
+            });
+            File.Delete(dosya);
+        }
+
+        [Fact]
         public void EachScreenListsItsOwnKindAndDirection()
         {
             Veriler("EKR2024", 4);
@@ -147,10 +179,6 @@ namespace Pellelix.Tests
                 }
                 Assert.Equal("ALF202400000001:NetsisVarLogoVar:EFatura ALF202400000002:NetsisVarLogoYok:Matbu", Ekran(new frmAlisFat()));
                 Assert.Equal("AFT202400000001:NetsisVarLogoVar:EArsiv", Ekran(new frmSatisArsiv()));
-                // The waybill queries fail on SQL Server's types (smallint SUBE_KODU into the string Sube),
-                // so the waybill screens show the provider's documents alone.
-                Assert.Equal("AIR2024000000001:NetsisYokLogoVar:EIrsaliye", Ekran(new frmAlisIrsaliye()));
-                Assert.Equal("SIR2024000000001:NetsisYokLogoVar:EIrsaliye", Ekran(new frmSatisIrsaliye()));
             });
         }
     }

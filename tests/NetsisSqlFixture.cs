@@ -54,12 +54,16 @@ namespace Pellelix.Tests
             return name;
         }
 
-        public void Exec(string db, string sql)
+        /// <summary>Runs the SQL on the database, the values going in as @p0, @p1, … (a char as a one-letter string).</summary>
+        public void Exec(string db, string sql, params object[] values)
         {
             using (var c = new SqlConnection($"Data Source={Server};Initial Catalog={db};User ID={User};Password={Password};"))
             {
                 c.Open();
-                new SqlCommand(sql, c).ExecuteNonQuery();
+                var komut = new SqlCommand(sql, c);
+                for (int i = 0; i < values.Length; i++)
+                    komut.Parameters.AddWithValue("@p" + i, values[i] is char ch ? ch.ToString() : values[i]);
+                komut.ExecuteNonQuery();
             }
         }
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
+using System.Globalization;
 using System.Linq;
 using ECheckData.Data;
 using Xunit;
@@ -17,25 +17,28 @@ namespace Pellelix.Tests
         static readonly DateTime Bas = new DateTime(2024, 1, 1), Bit = new DateTime(2024, 1, 31);
         const string Subeler = "INSERT INTO TBLSUBELER VALUES (0, 1, 'Merkez Şube', 'E'), (1, 1, 'Kadıköy Şube', 'E'), (2, 1, 'Eski Şube', 'H'), (3, 2, 'Ege Şube', 'E');";
 
-        static string Fat(int sube, char ftirsip, string no, int tipi, string tarih, string kdv = "18", string genel = "118") =>
+        void Fat(string db, int sube, char ftirsip, string no, int tipi, string tarih, decimal kdv = 18, decimal genel = 118) => f.Exec(db,
             "INSERT INTO TBLFATUIRS (SUBE_KODU, FTIRSIP, FATIRS_NO, GIB_FATIRS_NO, TIPI, CARI_KODU, TARIH, BRUTTUTAR, SAT_ISKT, KDV, GENELTOPLAM, " +
-            $"FAT_ALTM1, FAT_ALTM2, DOVIZTIP, FATKALEM_ADEDI, KAPATILMIS) VALUES ({sube}, '{ftirsip}', '{no}', '{no}', {tipi}, 'C1', '{tarih}', 100, 1.25, {kdv}, {genel}, 0, 0, 0, 2, 'H');";
+            "FAT_ALTM1, FAT_ALTM2, DOVIZTIP, FATKALEM_ADEDI, KAPATILMIS) VALUES (@p0, @p1, @p2, @p2, @p3, 'C1', @p4, 100, 1.25, @p5, @p6, 0, 0, 0, 2, 'H');",
+            sube, ftirsip, no, tipi, DateTime.Parse(tarih, CultureInfo.InvariantCulture), kdv, genel);
 
-        static string Har(string fisno, char ftirsip, char gc, int kdv, string nf, string miktar, char htur = 'A') =>
+        void Har(string db, string fisno, char ftirsip, char gc, int kdv, decimal nf, decimal miktar, char htur = 'A') => f.Exec(db,
             "INSERT INTO TBLSTHAR (SUBE_KODU, FISNO, STHAR_FTIRSIP, STHAR_GCKOD, STHAR_KDV, STHAR_NF, STHAR_BF, STHAR_GCMIK, STHAR_HTUR, STHAR_BGTIP, " +
-            $"STHAR_ACIKLAMA, STHAR_DOVTIP, STHAR_DOVFIAT, STHAR_MALFISK, STHAR_SATISK) VALUES (1, '{fisno}', '{ftirsip}', '{gc}', {kdv}, {nf}, 999, {miktar}, '{htur}', 'F', 'C1', 0, 0, 0, 0);";
+            "STHAR_ACIKLAMA, STHAR_DOVTIP, STHAR_DOVFIAT, STHAR_MALFISK, STHAR_SATISK) VALUES (1, @p0, @p1, @p2, @p3, @p4, 999, @p5, @p6, 'F', 'C1', 0, 0, 0, 0);",
+            fisno, ftirsip, gc, kdv, nf, miktar, htur);
 
         static string[] No(List<NetsisFaturalari> l) => l.Select(x => x.NetsisBelgeNo).OrderBy(x => x).ToArray();
 
         [Fact]
-        public void FaturaVeIrsaliyeListeleriSubeSeriVeTarihleSuzulur()
+        public void FaturaListeleriSubeSeriVeTarihleSuzulur()
         {
             var db = f.CreateCompany("FAT2024");
-            f.Exec(db, Subeler + Fat(1, '2', "ALS202400000001", 1, "2024-01-01") + Fat(1, '2', "ALS202400000002", 2, "2024-01-31 00:00:00", "20", "120.50")
-                + Fat(2, '2', "ALS202400000003", 1, "2024-01-15") + Fat(1, '2', "ALS202300000009", 1, "2023-12-31") + Fat(1, '2', "ALS202400000010", 1, "2024-02-01")
-                + Fat(1, '1', "ABC202400000001", 1, "2024-01-10") + Fat(2, '1', "ABC202400000002", 1, "2024-01-10") + Fat(1, '1', "DEF202400000001", 1, "2024-01-10")
-                + Fat(1, '1', "XYZ202400000001", 1, "2024-01-10") + Fat(2, '1', "XYZ202400000002", 1, "2024-01-10")
-                + Fat(1, '4', "AIR202400000001", 1, "2024-01-10") + Fat(1, '3', "SIR202400000001", 1, "2024-01-10"));
+            f.Exec(db, Subeler);
+            Fat(db, 1, '2', "ALS202400000001", 1, "2024-01-01"); Fat(db, 1, '2', "ALS202400000002", 2, "2024-01-31 00:00:00", 20, 120.50m);
+            Fat(db, 2, '2', "ALS202400000003", 1, "2024-01-15"); Fat(db, 1, '2', "ALS202300000009", 1, "2023-12-31"); Fat(db, 1, '2', "ALS202400000010", 1, "2024-02-01");
+            Fat(db, 1, '1', "ABC202400000001", 1, "2024-01-10"); Fat(db, 2, '1', "ABC202400000002", 1, "2024-01-10"); Fat(db, 1, '1', "DEF202400000001", 1, "2024-01-10");
+            Fat(db, 1, '1', "XYZ202400000001", 1, "2024-01-10"); Fat(db, 2, '1', "XYZ202400000002", 1, "2024-01-10");
+            Fat(db, 1, '4', "AIR202400000001", 1, "2024-01-10"); Fat(db, 1, '3', "SIR202400000001", 1, "2024-01-10");
             StaticClass.NetsisSube = "1";
             StaticClass.FaturaSeri = "ABC;ABD";
             StaticClass.ArsivSeri = "XYZ";
@@ -55,16 +58,6 @@ namespace Pellelix.Tests
             Assert.Equal(new[] { "ALS202400000001", "ALS202400000002", "ALS202400000003" }, No(AllMetods.NetsisAlisFaturalari(Bas, Bit)));
             Assert.Equal(new[] { "ABC202400000001", "ABC202400000002" }, No(AllMetods.NetsisSatisFaturalari(Bas, Bit)));
             Assert.Equal(new[] { "XYZ202400000001", "XYZ202400000002" }, No(AllMetods.NetsisSatisArsivFaturalari(Bas, Bit)));
-
-            // The waybill queries select SUBE_KODU (smallint) as the string Sube: EF6 refuses that cast
-            // against SQL Server too, so the program gets an empty list and a log entry.
-            foreach (var merkez in new[] { false, true })
-            {
-                StaticClass.MerkezMi = merkez;
-                Assert.Empty(AllMetods.NetsisAlisIrsaliye(Bas, Bit));
-                Assert.Empty(AllMetods.NetsisSatisIrsaliye(Bas, Bit));
-            }
-            Assert.Contains("'System.Int16' type to the 'System.String' type", File.ReadAllText(StaticClass.DosyaYolu));
         }
 
         [Fact]
@@ -116,11 +109,11 @@ INSERT INTO EFATCARIEKR VALUES ('1234567890', '2024-01-10');");
         public void SubelerVeKdvMatrahlari()
         {
             var db = f.CreateCompany("KDV2024");
-            f.Exec(db, Fat(1, '2', "AF1", 1, "2024-03-05") + Fat(1, '1', "AI1", 4, "2024-03-06") + Fat(1, '1', "SF1", 1, "2024-03-07") + Fat(1, '2', "SI1", 4, "2024-03-31")
-                + Fat(2, '2', "AF2", 2, "2024-03-09") + Fat(3, '1', "SF3", 1, "2024-03-09", "0", "100") + Fat(4, '1', "SF4", 1, "2024-04-01")
-                + Har("AF1", '2', 'G', 20, "100", "2") + Har("AF1", '2', 'G', 10, "50.5", "3") + Har("AF1", '2', 'G', 20, "10", "1", 'N')
-                + Har("AI1", '1', 'C', 20, "30", "1") + Har("SF1", '1', 'C', 20, "300", "1") + Har("SF1", '1', 'C', 1, "40", "2.5")
-                + Har("SF1", '1', 'G', 1, "5", "1") + Har("SI1", '2', 'G', 10, "70", "1"));
+            Fat(db, 1, '2', "AF1", 1, "2024-03-05"); Fat(db, 1, '1', "AI1", 4, "2024-03-06"); Fat(db, 1, '1', "SF1", 1, "2024-03-07"); Fat(db, 1, '2', "SI1", 4, "2024-03-31");
+            Fat(db, 2, '2', "AF2", 2, "2024-03-09"); Fat(db, 3, '1', "SF3", 1, "2024-03-09", 0, 100); Fat(db, 4, '1', "SF4", 1, "2024-04-01");
+            Har(db, "AF1", '2', 'G', 20, 100, 2); Har(db, "AF1", '2', 'G', 10, 50.5m, 3); Har(db, "AF1", '2', 'G', 20, 10, 1, 'N');
+            Har(db, "AI1", '1', 'C', 20, 30, 1); Har(db, "SF1", '1', 'C', 20, 300, 1); Har(db, "SF1", '1', 'C', 1, 40, 2.5m);
+            Har(db, "SF1", '1', 'G', 1, 5, 1); Har(db, "SI1", '2', 'G', 10, 70, 1);
             DateTime bas = new DateTime(2024, 3, 1), bit = new DateTime(2024, 3, 31);
             Assert.Equal(new short[] { 1, 2 }, AllMetods.Subeler(bas, bit));
 

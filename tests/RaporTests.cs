@@ -14,13 +14,13 @@ namespace Pellelix.Tests
         readonly NetsisSqlFixture netsis;
         public RaporTests(NetsisSqlFixture netsis) { this.netsis = netsis; }
 
-        static string Fatura(int sube, char ftirsip, string no, int tipi, string cari, int gun, int genel) =>
+        void Fatura(string db, int sube, char ftirsip, string no, int tipi, string cari, int gun, int genel) => netsis.Exec(db,
             "INSERT INTO TBLFATUIRS (SUBE_KODU, FTIRSIP, FATIRS_NO, GIB_FATIRS_NO, TIPI, CARI_KODU, TARIH, BRUTTUTAR, SAT_ISKT, KDV, GENELTOPLAM, DOVIZTIP, FATKALEM_ADEDI, KAPATILMIS) " +
-            $"VALUES ({sube}, '{ftirsip}', '{no}', '', {tipi}, '{cari}', '2024-05-{gun:00}', 100, 0, 10, {genel}, 0, 1, 'H');";
+            "VALUES (@p0, @p1, @p2, '', @p3, @p4, @p5, 100, 0, 10, @p6, 0, 1, 'H');", sube, ftirsip, no, tipi, cari, new DateTime(2024, 5, gun), genel);
 
-        static string Kalem(int sube, string fisno, char ftirsip, char gc, int kdv, int fiyat, int miktar) =>
+        void Kalem(string db, int sube, string fisno, char ftirsip, char gc, int kdv, int fiyat, int miktar) => netsis.Exec(db,
             "INSERT INTO TBLSTHAR (SUBE_KODU, FISNO, STHAR_FTIRSIP, STHAR_GCKOD, STHAR_KDV, STHAR_NF, STHAR_BF, STHAR_GCMIK, STHAR_HTUR, STHAR_BGTIP, STHAR_ACIKLAMA, " +
-            $"STHAR_DOVTIP, STHAR_DOVFIAT, STHAR_MALFISK, STHAR_SATISK) VALUES ({sube}, '{fisno}', '{ftirsip}', '{gc}', {kdv}, {fiyat}, 999, {miktar}, 'A', 'F', 'C1', 0, 0, 0, 0);";
+            "STHAR_DOVTIP, STHAR_DOVFIAT, STHAR_MALFISK, STHAR_SATISK) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 999, @p6, 'A', 'F', 'C1', 0, 0, 0, 0);", sube, fisno, ftirsip, gc, kdv, fiyat, miktar);
 
         static List<T> Listele<T>(DevExpress.XtraEditors.XtraForm frm)
         {
@@ -34,10 +34,10 @@ namespace Pellelix.Tests
         public void KdvRaporuGivesBaseAndVatPerBranchRateAndKind()
         {
             netsis.CreateCompany("KDR2024");
-            netsis.Exec("KDR2024", Fatura(1, '2', "AF1", 1, "C1", 3, 240) + Kalem(1, "AF1", '2', 'G', 20, 100, 2)
-                + Fatura(1, '1', "SF1", 1, "C1", 4, 165) + Kalem(1, "SF1", '1', 'C', 10, 50, 3)
-                + Fatura(2, '2', "SI2", 4, "C1", 5, 84) + Kalem(2, "SI2", '2', 'G', 20, 70, 1)
-                + Fatura(2, '1', "AI2", 4, "C1", 6, 303) + Kalem(2, "AI2", '1', 'C', 1, 300, 1));
+            Fatura("KDR2024", 1, '2', "AF1", 1, "C1", 3, 240); Kalem("KDR2024", 1, "AF1", '2', 'G', 20, 100, 2);
+            Fatura("KDR2024", 1, '1', "SF1", 1, "C1", 4, 165); Kalem("KDR2024", 1, "SF1", '1', 'C', 10, 50, 3);
+            Fatura("KDR2024", 2, '2', "SI2", 4, "C1", 5, 84); Kalem("KDR2024", 2, "SI2", '2', 'G', 20, 70, 1);
+            Fatura("KDR2024", 2, '1', "AI2", 4, "C1", 6, 303); Kalem("KDR2024", 2, "AI2", '1', 'C', 1, 300, 1);
             List<MatrahKdvBilgi> satirlar = null;
             Ui.Run(() =>
             {
@@ -55,9 +55,9 @@ namespace Pellelix.Tests
         {
             netsis.CreateCompany("MUV2024");
             netsis.Exec("MUV2024", "INSERT INTO TBLSUBELER VALUES (0, 1, 'Merkez', 'E'), (1, 1, 'Kadıköy', 'E');" +
-                "INSERT INTO TBLCASABIT VALUES ('C1', 'Alıcı A.Ş.', '1111111111'), ('C2', 'Öz Ltd', '2222222222'); INSERT INTO TBLCASABITEK VALUES ('C1', NULL), ('C2', NULL);" +
-                Fatura(1, '2', "ALF202400000001", 1, "C1", 3, 120) + Fatura(1, '1', "EFT202400000001", 1, "C1", 5, 236)
-                + Fatura(1, '1', "AFT202400000001", 1, "C1", 7, 50) + Fatura(1, '1', "EFT202400000002", 1, "C2", 4, 100));
+                "INSERT INTO TBLCASABIT VALUES ('C1', 'Alıcı A.Ş.', '1111111111'), ('C2', 'Öz Ltd', '2222222222'); INSERT INTO TBLCASABITEK VALUES ('C1', NULL), ('C2', NULL);");
+            Fatura("MUV2024", 1, '2', "ALF202400000001", 1, "C1", 3, 120); Fatura("MUV2024", 1, '1', "EFT202400000001", 1, "C1", 5, 236);
+            Fatura("MUV2024", 1, '1', "AFT202400000001", 1, "C1", 7, 50); Fatura("MUV2024", 1, '1', "EFT202400000002", 1, "C2", 4, 100);
             StaticClass.NetsisSube = "1";
             StaticClass.MerkezMi = false;
             StaticClass.FaturaSeri = "EFT";

@@ -987,6 +987,7 @@ namespace Pellelix
             IconOptions.Image = Properties.Resources.PELLELIX_Kucuk___Red;
             Name = "frmSatisIrsaliye";
             Text = "Satış İrsaliyeleri";
+            FormClosing += frmSatisIrsaliye_FormClosing;
             panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)layoutControl1).EndInit();
             layoutControl1.ResumeLayout(false);

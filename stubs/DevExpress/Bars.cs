@@ -10,11 +10,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraBars
 {
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item) { Item = item; }
-        public BarItem Item { get; }
-    }
+    public class ItemClickEventArgs : EventArgs { }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     public class BarItem : Component
@@ -27,7 +23,7 @@ namespace DevExpress.XtraBars
         public string Caption { get => caption; set { caption = value; CaptionChanged?.Invoke(); } }
         public event ItemClickEventHandler ItemClick;
         /// <summary>Raises ItemClick, as a click on the item's button does.</summary>
-        public void PerformClick() => ItemClick?.Invoke(this, new ItemClickEventArgs(this));
+        public void PerformClick() => ItemClick?.Invoke(this, new ItemClickEventArgs());
 
         internal Button NewButton()
         {

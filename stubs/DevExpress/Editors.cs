@@ -9,8 +9,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButton
     {
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; }
+        public EditorButton(ButtonPredefines kind) { }
     }
 }
 
@@ -43,8 +42,6 @@ namespace DevExpress.XtraEditors
                 TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
     }
-
-    public class LabelControl : Label { }
 
     public class CheckEdit : CheckBox
     {

@@ -16,7 +16,6 @@ namespace DevExpress.XtraGrid
 {
     public class GridControl : Control, ISupportInitialize
     {
-        public const int InvalidRowHandle = int.MinValue;
         internal readonly DataGridView Table = new DataGridView
         {
             Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false,
@@ -110,7 +109,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridView : BaseView
     {
-        const int InvalidRowHandle = GridControl.InvalidRowHandle;
+        const int InvalidRowHandle = int.MinValue;
         IList rows = new object[0];
         int focused = InvalidRowHandle;
         bool building;

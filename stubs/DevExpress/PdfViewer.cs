@@ -11,7 +11,6 @@ namespace DevExpress.XtraPdfViewer
     public class PdfViewer : Panel
     {
         public PdfViewer() { AutoScroll = true; }
-        public int PageCount { get; private set; }
 
         public void LoadDocument(Stream stream)
         {
@@ -25,7 +24,6 @@ namespace DevExpress.XtraPdfViewer
                 using (var p = Process.Start(new ProcessStartInfo("pdftoppm", $"-png -r 80 \"{pdf}\" \"{Path.Combine(dir, "page")}\"") { UseShellExecute = false }))
                     p.WaitForExit();
                 var pages = Directory.GetFiles(dir, "page*.png").OrderBy(f => f.Length).ThenBy(f => f).ToArray();
-                PageCount = pages.Length;
                 int y = 0;
                 foreach (var f in pages)
                 {

@@ -24,7 +24,7 @@ def documents():
 
 
 def login(r):
-    if accounts.get(r.get('user')) != r.get('password'):
+    if r.get('user') not in accounts or accounts[r['user']] != r.get('password'):
         return {'ok': False, 'message': 'Kullanıcı adı veya şifre hatalı.'}
     sid = str(uuid.uuid4())
     sessions[sid] = r['user']

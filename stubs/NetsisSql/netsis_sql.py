@@ -9,8 +9,7 @@ SCHEMA = open(os.path.join(HERE, 'schema.sql')).read()
 TYPES = {m[0].upper(): m[1].lower() for m in re.findall(r'(\w+) (\w+(?:\(\d+(?:,\d+)?\))?)[,)]', re.sub('--.*', '', SCHEMA))}
 DECS = {c for c, t in TYPES.items() if t.startswith(('decimal', 'numeric', 'float'))}
 COLL = bytes.fromhex('1f04d00000')  # Turkish_CI_AS: LCID 0x041F, code page 1254
-VERSION = 'Microsoft SQL Server 2019 (RTM) - 15.0.2000.5 (X64)'
-PROPS = {'ENGINEEDITION': 3, 'EDITION': 'Enterprise Edition (64-bit)', 'PRODUCTVERSION': '15.0.2000.5'}
+PROPS = {'ENGINEEDITION': 3}
 INTS = {'tinyint': 1, 'smallint': 2, 'int': 4, 'bigint': 8}
 
 
@@ -74,7 +73,6 @@ def tsql(sql):
         p = re.sub(r'\[(\w+)\]', r' \1 ', p)
         p = re.sub(r'(?i)\bdbo\s*\.\s*', '', p)
         p = re.sub(r'(?i)\bLEFT\s*\(', 'LEFT_(', p)
-        p = re.sub(r'(?i)@@VERSION\b', "'%s'" % VERSION, p)
         if i > 0:
             p = re.sub(r'^\s*\+', ' || ', p)
         if i + 1 < len(parts):
@@ -314,7 +312,6 @@ class Conn(socketserver.BaseRequestHandler):
         self.db.create_function('trk', 1, lambda s: s)
         self.db.create_function('SERVERPROPERTY', 1, lambda p: PROPS.get(str(p).upper()))
         self.db.create_function('DB_ID', 1, lambda n: {k.lower(): i for k, i in names()}.get(str(n).lower()))
-        self.db.create_function('DB_NAME', 0, lambda: db)
         ack = bytes([1]) + struct.pack('>I', 0x74000004) + bvs('Microsoft SQL Server') + bytes([15, 0, 7, 208])
         self.send(env(1, db, 'master') + tok(0xAD, ack) + env(4, '4096', '4096')
                   + tok(0xE3, b'\x07\x05' + COLL + b'\x00') + done())
@@ -338,13 +335,12 @@ class Conn(socketserver.BaseRequestHandler):
         self.db.executemany('INSERT INTO sys.databases VALUES (?, ?)', names())
         stmts = [s for s in re.split(r";(?=(?:[^']*'[^']*')*[^']*$)", sql) if s.strip()]
         for s in stmts:
-            m = re.match(r'(?is)\s*(CREATE|DROP)\s+DATABASE\s+\[?(\w+)\]?\s*$', s)
+            m = re.match(r'(?is)\s*CREATE\s+DATABASE\s+\[?(\w+)\]?\s*$', s)
             try:
                 if m:
-                    if bool(dbfile(m[2])) == (m[1].upper() == 'CREATE'):
-                        raise SqlError(error(1801, "Database '%s' already exists. Choose a different database name." % m[2]) if dbfile(m[2]) else
-                                       error(3701, "Cannot drop the database '%s', because it does not exist." % m[2]))
-                    create_db(m[2]) if m[1].upper() == 'CREATE' else os.remove(dbfile(m[2]))
+                    if dbfile(m[1]):
+                        raise SqlError(error(1801, "Database '%s' already exists. Choose a different database name." % m[1]))
+                    create_db(m[1])
                     out += done(dt, 1)
                     continue
                 m = re.match(r'(?is)\s*IF\s+(.*?)\s+(SELECT\b.*?)\s+ELSE\s+(SELECT\b.*)', s)

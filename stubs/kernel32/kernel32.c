@@ -85,32 +85,29 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
 {
     char **lines, tmp[4096];
     char *path = unix_path(file);
-    int n = read_lines(path, &lines), i, in = 0, sec = -1, end = -1, hit = -1;
+    int n = read_lines(path, &lines), i, in = 0, end = -1, hit = -1;
     FILE *f;
     for (i = 0; i < n; i++) {
         if (is_section(lines[i], NULL)) {
             in = is_section(lines[i], section);
-            if (in) { sec = i; end = i; }
+            if (in) end = i;
             continue;
         }
         if (in) {
             if (*trim(strcpy(tmp, lines[i]))) end = i;
-            if (key && hit < 0 && key_value(lines[i], key, tmp)) hit = i;
+            if (hit < 0 && key_value(lines[i], key, tmp)) hit = i;
         }
     }
     f = fopen(path, "w");
     free(path);
     if (!f) return 0;
     for (i = 0; i < n; i++) {
-        if (i == hit) {
-            if (value) fprintf(f, "%s=%s\n", key, value);
-        } else if (!(key == NULL && sec >= 0 && i >= sec && i <= end)) {
-            fprintf(f, "%s\n", lines[i]);
-        }
-        if (i == end && hit < 0 && key && value) fprintf(f, "%s=%s\n", key, value);
+        if (i == hit) fprintf(f, "%s=%s\n", key, value);
+        else fprintf(f, "%s\n", lines[i]);
+        if (i == end && hit < 0) fprintf(f, "%s=%s\n", key, value);
         free(lines[i]);
     }
-    if (sec < 0 && key && value) fprintf(f, "[%s]\n%s=%s\n", section, key, value);
+    if (end < 0) fprintf(f, "[%s]\n%s=%s\n", section, key, value);
     free(lines);
     fclose(f);
     return 1;
