@@ -68,6 +68,9 @@ namespace Pellelix.Tests
                 {
                     Ui.Sonra<frmLisans>(f => { lisansFormu = true; f.Close(); });
                     typeof(frmLisans).Assembly.EntryPoint.Invoke(null, null);
+                    // Under Mono, Application.Exit in FormClosed and the closing main form each post a quit
+                    // message; Run takes one, and the other would end the next test's first message box.
+                    Application.DoEvents();
                 });
             }
             finally

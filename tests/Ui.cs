@@ -49,11 +49,17 @@ namespace Pellelix.Tests
             if (hata != null) ExceptionDispatchInfo.Capture(hata).Throw();
         }
 
-        /// <summary>When a form of type T is shown, runs the step on it once.</summary>
+        /// <summary>
+        /// When a form of type T is shown, runs the step on it once, after its Load and Shown
+        /// handlers (and the message boxes they open) have ended: Mono shows the form during Load.
+        /// </summary>
         public static void Sonra<T>(Action<T> adim) where T : Form
         {
-            adimlar.Add(f => f is T t && f.Visible ? () => adim(t) : (Action)null);
+            adimlar.Add(f => f is T t && f.Visible && (bool)gosterildi.GetValue(f) ? () => adim(t) : (Action)null);
         }
+
+        /// <summary>Mono's Form sets it once Load and Shown have returned.</summary>
+        static readonly FieldInfo gosterildi = typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance);
 
         public static T Acik<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault();
 
