@@ -31,6 +31,8 @@ namespace Pellelix.Tests
             Assert.Equal("1", ini.Read("DIGER", "A"));
             Assert.Equal("", ini.Read("PELLELIX", "Yok"));
             Assert.Equal(5, File.ReadAllLines(Path.Combine(dir, "PELLELIXCn.cfg")).Length);
+            // A settings tree that can't be written (here a full disk) is not reported as saved.
+            Assert.ThrowsAny<IOException>(() => new FileMethod().JsonDosyayaYaz("[]", "/dev/full"));
         }
 
         [Fact]
@@ -39,13 +41,13 @@ namespace Pellelix.Tests
             var dir = Support.TempDir();
             var zip = Path.Combine(dir, "belge.zip");
             using (var archive = ZipFile.Open(zip, ZipArchiveMode.Create))
-                foreach (var name in new[] { "fatura.pdf", "fatura.xml", "../disari.pdf" })
+                foreach (var name in new[] { "fatura.pdf", "fatura.xml", "../disari.pdf", "alt/ek.pdf" })
                     using (var w = new StreamWriter(archive.CreateEntry(name).Open())) w.Write(name);
             var hedef = Directory.CreateDirectory(Path.Combine(dir, "hedef")).FullName;
 
             var yollar = FileOperation.ZipToFiles(zip, hedef);
 
-            Assert.Equal(new[] { Path.Combine(hedef, "fatura.pdf") }, yollar);
+            Assert.Equal(new[] { Path.Combine(hedef, "fatura.pdf"), Path.Combine(hedef, "alt/ek.pdf") }, yollar);
             Assert.Equal("fatura.pdf", File.ReadAllText(yollar[0]));
             Assert.False(File.Exists(Path.Combine(dir, "disari.pdf")));
         }
@@ -67,6 +69,8 @@ namespace Pellelix.Tests
             var mesaj = Assert.Single(mail.Messages());
             Assert.Contains("irsaliye.pdf", mesaj);
             Assert.Contains("alici@example.com", mesaj);
+            // No blind copies and no read receipt: the lists may be null.
+            Assert.True(MailMetod.MailGonder("Konu", "x", "alici@example.com", "127.0.0.1", mail.Port, false, "a", "b", "a@example.com", "A", null, null, null, null).Durum);
 
             var bos = MailMetod.MailGonder("Konu", "x", " ", "127.0.0.1", mail.Port, false, "a", "b", "a@example.com", "A", null, null, "", "");
             Assert.False(bos.Durum);

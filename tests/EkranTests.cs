@@ -43,7 +43,7 @@ namespace Pellelix.Tests
                 "('EFT202400000001', '2024-03-05', 'S1', 2, 25, 25, 20, 'A', 'C1'), ('EFT202400000001', '2024-03-05', 'S2', 1, 50, 50, 20, 'A', 'C1');");
             Fatura(sirket, '1', "EFT202400000001", "C1", 5, ay); Fatura(sirket, '1', "EFT202400000002", "C1", 6, ay); Fatura(sirket, '1', "EFT202400000003", "C2", 7, ay);
             Fatura(sirket, '1', "AFT202400000001", "C1", 8, ay); Fatura(sirket, '2', "ALF202400000001", "C1", 9, ay); Fatura(sirket, '2', "ALF202400000002", "C2", 10, ay);
-            Fatura(sirket, '3', "SIR202400000001", "C1", 11, ay); Fatura(sirket, '4', "AIR202400000001", "C1", 12, ay);
+            Fatura(sirket, '3', "SIR202400000001", "C1", 11, ay); Fatura(sirket, '3', "SIR202400000002", "C1", 13, ay); Fatura(sirket, '4', "AIR202400000001", "C1", 12, ay);
             object Tutar(string vkn) => new { SupplierVknTckn = vkn, SupplierPartyName = "Karşı Taraf", TaxInclusiveAmount = 120.0, TaxExclusiveAmount = 100.0 };
             foreach (var d in new[] {
                 ("invoice", "sale", "EFT2024000000001"), ("invoice", "sale", "EFT2024000000009"), ("earchive", "sale", "AFT2024000000001"),
@@ -106,6 +106,7 @@ namespace Pellelix.Tests
                 int cift = satirlar.FindIndex(s => s.StatusCode == StatusCode.NetsisVarLogoVar);
                 int logoda = satirlar.FindIndex(s => s.StatusCode == StatusCode.NetsisYokLogoVar);
                 var menu = gv.ShowRowMenu(cift);
+                Assert.DoesNotContain(gv.ShowColumnMenu().Items, i => i.Caption == "Belge Görüntüle");
                 menu.Items.First(i => i.Caption == "Belge Görüntüle").PerformClick();
                 Assert.Equal("%PDF-EFT2024000000001", Encoding.ASCII.GetString(Ui.Acik<PdfViewer>().dosya));
                 menu.Items.First(i => i.Caption == "Netsis Fatura Kalemleri").PerformClick();
@@ -179,6 +180,8 @@ namespace Pellelix.Tests
                 }
                 Assert.Equal("ALF202400000001:NetsisVarLogoVar:EFatura ALF202400000002:NetsisVarLogoYok:Matbu", Ekran(new frmAlisFat()));
                 Assert.Equal("AFT202400000001:NetsisVarLogoVar:EArsiv", Ekran(new frmSatisArsiv()));
+                Assert.Equal("AIR202400000001:NetsisVarLogoVar:EIrsaliye", Ekran(new frmAlisIrsaliye()));
+                Assert.Equal("SIR202400000001:NetsisVarLogoVar:EIrsaliye SIR202400000002:NetsisVarLogoYok:EIrsaliye", Ekran(new frmSatisIrsaliye()));
             });
         }
     }

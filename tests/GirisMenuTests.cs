@@ -40,9 +40,16 @@ namespace Pellelix.Tests
                 sube.SelectedIndex = 0;
                 frmMenu menu = null;
                 frmParametreler_1 parametre = null;
+                bool mailTestiAcik = false;
                 Ui.Sonra<frmParametreler_1>(p =>
                 {
                     parametre = p;
+                    Ui.Alan<TextBox>(p, "txtMail").Text = "muhasebe@example.com";
+                    Ui.Alan<TextBox>(p, "txtMailSifre").Text = "posta";
+                    Ui.Alan<TextBox>(p, "txtUnvan").Text = "Örnek";
+                    Ui.Alan<TextBox>(p, "txtFirmaSMTPPort").Text = "";
+                    Ui.Alan<SimpleButton>(p, "btnMailTest").PerformClick();
+                    mailTestiAcik = Ui.Alan<SimpleButton>(p, "btnMailTest").Enabled;
                     Ui.Alan<TextBox>(p, "txtLogoUser").Text = "yeni";
                     Ui.Alan<TextBox>(p, "txtLogoSifre").Text = "sifre";
                     Ui.Alan<SimpleButton>(p, "btnParamKaydet").PerformClick();
@@ -51,6 +58,9 @@ namespace Pellelix.Tests
                 Ui.Sonra<frmMenu>(m => { menu = m; Ui.Kapat(m); Ui.Kapat(parametre); });
                 Ui.Alan<SimpleButton>(giris, "btnGiris").PerformClick();
                 Assert.NotNull(menu);
+                // A failed mail test (no port) leaves the button usable.
+                Assert.Contains("İşleminiz gerçekleştirilirken hata meydana geldi. Bağlantı başarısız.", Ui.Mesajlar);
+                Assert.True(mailTestiAcik);
                 Assert.Equal(("1", "Ana İşletme", "1", "Kadıköy", "yeni"), (StaticClass.NetsisIsletme, StaticClass.NetsisIsletmeText, StaticClass.NetsisSube, StaticClass.NetsisSubeText, StaticClass.LogoUser));
 
                 giris = new frmGiris();

@@ -52,7 +52,7 @@ namespace Pellelix.Tests
             Assert.Equal(new[] { "ABC202400000001" }, No(AllMetods.NetsisSatisFaturalari(Bas, Bit)));
             var arsiv = AllMetods.NetsisSatisArsivFaturalari(Bas, Bit);
             Assert.Equal(new[] { "XYZ202400000001" }, No(arsiv));
-            Assert.Equal("Merkez Şube", arsiv[0].Sube);
+            Assert.Equal("Kadıköy Şube", arsiv[0].Sube);
 
             StaticClass.MerkezMi = true;
             Assert.Equal(new[] { "ALS202400000001", "ALS202400000002", "ALS202400000003" }, No(AllMetods.NetsisAlisFaturalari(Bas, Bit)));

@@ -20,12 +20,13 @@ namespace Pellelix.Tests
         public void TestsReachTheServersAndSaveWritesTheSettings()
         {
             netsis.CreateCompany("PRM2024");
-            netsis.Exec("NETSIS", "INSERT INTO SIRKETLER30 (SIRKET) VALUES ('PRM2024')");
+            netsis.Exec("NETSIS", "INSERT INTO SIRKETLER30 (SIRKET) VALUES ('PRM2024'), ('PRY2024')");
             new IniFiles(StaticClass.AppPath + StaticClass.Cfg).Write("PELLELIX", "Kayit", "Tamamlandi");
             StaticClass.NetsisSirket = "PRM2024";
             StaticClass.NetsisIsletme = "1";
             StaticClass.NetsisSube = "2";
-            File.WriteAllText(StaticClass.veriTabani, "[{\"sirketKodu\":\"PRM2024\",\"isletme\":[{\"isletmeKodu\":\"1\",\"sube\":[{\"subekodu\":\"2\"}]}]}]");
+            File.WriteAllText(StaticClass.veriTabani, "[{\"sirketKodu\":\"PRM2024\",\"isletme\":[{\"isletmeKodu\":\"1\",\"sube\":[{\"subekodu\":\"2\"}]}]}," +
+                "{\"sirketKodu\":\"PRY2024\",\"isletme\":[{\"isletmeKodu\":\"1\",\"sube\":[{\"subekodu\":\"2\"}]}]}]");
             int postaSayisi = mail.Messages().Length;
             Ui.Run(() =>
             {
@@ -42,7 +43,7 @@ namespace Pellelix.Tests
                 Alan<TextBox>("txtNetsisServer").Text = netsis.Server;
                 Alan<SimpleButton>("btnnetsisTest").PerformClick();
                 Assert.Equal("Bağlantı başarılı.", Ui.Mesajlar.Last());
-                Assert.Contains("PRM2024", Alan<ComboBoxEdit>("cmSirket").Properties.Items.Cast<string>());
+                Assert.Contains("PRY2024", Alan<ComboBoxEdit>("cmSirket").Properties.Items.Cast<string>());
 
                 Alan<TextBox>("txtLogoUser").Text = logo.User;
                 Alan<TextBox>("txtLogoSifre").Text = logo.Password;
@@ -57,7 +58,7 @@ namespace Pellelix.Tests
                 Alan<SimpleButton>("btnMailTest").PerformClick();
                 Assert.Equal("Mail gönderim işlemi başarılı", Ui.Mesajlar.Last());
 
-                Alan<ComboBoxEdit>("cmSirket").Text = "PRM2024";
+                Alan<ComboBoxEdit>("cmSirket").Text = "PRY2024";
                 Alan<TextBox>("txtArsviSeri").Text = "AFT";
                 Alan<TextBox>("txtFaturaSeri").Text = "EFT";
                 Alan<SimpleButton>("btnParamKaydet").PerformClick();
@@ -69,7 +70,11 @@ namespace Pellelix.Tests
             Assert.Equal(netsis.Server, ini.Read("PELLELIX", "NetsisServer"));
             Assert.NotEqual(netsis.Password, ini.Read("PELLELIX", "NetsisSqlPass"));
             Assert.Equal(netsis.Password, ini.DecryptString(ini.Read("PELLELIX", "NetsisSqlPass")));
-            var sube = Newtonsoft.Json.JsonConvert.DeserializeObject<Sirket[]>(File.ReadAllText(StaticClass.veriTabani))[0].isletme[0].sube[0];
+            Assert.Equal("PRY2024", ini.Read("PELLELIX", "NetsisSirket"));
+            var sirketler = Newtonsoft.Json.JsonConvert.DeserializeObject<Sirket[]>(File.ReadAllText(StaticClass.veriTabani));
+            // The settings go to the branch of the company chosen, not to the one the window opened with.
+            Assert.Null(sirketler[0].isletme[0].sube[0].logo);
+            var sube = sirketler[1].isletme[0].sube[0];
             Assert.Equal((logo.User, "AFT", "EFT", "muhasebe@example.com"), (sube.logo.kullaniciAdi, sube.logo.ArsivSeriNo, sube.logo.FaturaSeriNo, sube.mail.mailAdres));
         }
     }

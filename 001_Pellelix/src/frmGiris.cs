@@ -70,7 +70,7 @@ namespace Pellelix
             StaticClass.NetsisSubeText = subeBilgi.UNVAN;
 
             // The company, business and branch are added to the settings tree when missing; a new
-            // branch starts with prmKayit false.
+            // branch starts with prmKayit false. If the tree can't be written, the choice stays open.
             List<Sirket> sirketList = JsonConvert.DeserializeObject<List<Sirket>>(fm.JsonDosyadanOku(StaticClass.veriTabani)) ?? new List<Sirket>();
             Sirket sirket = sirketList.FirstOrDefault(s => s.sirketKodu == StaticClass.NetsisSirket);
             if (sirket == null)
@@ -81,7 +81,15 @@ namespace Pellelix
             Sube sube = isletme.sube.FirstOrDefault(s => s.subekodu == StaticClass.NetsisSube);
             if (sube == null)
                 isletme.sube.Add(sube = new Sube { subekodu = StaticClass.NetsisSube });
-            fm.JsonDosyayaYaz(JsonConvert.SerializeObject(sirketList), StaticClass.veriTabani);
+            try
+            {
+                fm.JsonDosyayaYaz(JsonConvert.SerializeObject(sirketList), StaticClass.veriTabani);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("İşleminiz gerçekleştirilirken hata meydana geldi.");
+                return;
+            }
 
             if (sube.logo != null)
             {

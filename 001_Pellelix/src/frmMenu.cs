@@ -94,9 +94,9 @@ namespace Pellelix
                     ECheckData.Data.StaticClass.TempYolu = System.IO.Path.Combine(ECheckData.FileOperation.GetExePath(), @"Temp\");
                 }
                 // The daily log file is named after today's date in the current culture's short
-                // date format, so all entries from one day go to one file. If LogYolu was not set
-                // above, the name is just the date plus ".txt".
-                ECheckData.Data.StaticClass.DosyaYolu = ECheckData.Data.StaticClass.LogYolu + DateTime.Now.ToShortDateString() + ".txt";
+                // date format (a slash made a dot), so all entries from one day go to one file. If
+                // LogYolu was not set above, the name is just the date plus ".txt".
+                ECheckData.Data.StaticClass.DosyaYolu = ECheckData.Data.StaticClass.LogYolu + DateTime.Now.ToShortDateString().Replace("/", ".") + ".txt";
             }
             catch (Exception ex)
             {

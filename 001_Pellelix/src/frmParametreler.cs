@@ -110,8 +110,8 @@ namespace Pellelix
             try
             {
                 // cmSirket.Text is checked without Trim but written trimmed, so a value of only
-                // spaces passes the check and is saved empty.
-                if (string.IsNullOrEmpty(txtNetsisServer.Text.Trim()) || string.IsNullOrEmpty(txtNetsisSqlUser.Text.Trim()) || string.IsNullOrEmpty(txtNetsisSqlPass.Text.Trim()) || string.IsNullOrEmpty(cmSirket.Text))
+                // spaces passes the check and is saved empty. The list's "Seçiniz.." item is no company.
+                if (string.IsNullOrEmpty(txtNetsisServer.Text.Trim()) || string.IsNullOrEmpty(txtNetsisSqlUser.Text.Trim()) || string.IsNullOrEmpty(txtNetsisSqlPass.Text.Trim()) || string.IsNullOrEmpty(cmSirket.Text) || cmSirket.Text == "Seçiniz..")
                 {
                     MessageBox.Show("Netsis Bigileri Boş Geçilemez.");
                     return;
@@ -143,7 +143,8 @@ namespace Pellelix
                 // StaticClass values below are still updated, so the save still reports success.
                 if (sirketList != null)
                 {
-                    var sirket = sirketList.FirstOrDefault(s => s.sirketKodu == StaticClass.NetsisSirket);
+                    // The branch is looked up under the company chosen in cmSirket, the one saved below.
+                    var sirket = sirketList.FirstOrDefault(s => s.sirketKodu == cmSirket.Text.Trim());
                     if (sirket != null)
                     {
                         var isletme = sirket.isletme.FirstOrDefault(s => s.isletmeKodu == StaticClass.NetsisIsletme);
@@ -414,35 +415,34 @@ namespace Pellelix
 
         private void btnSec1_Click(object sender, EventArgs e)
         {
-            txtAlisFatYol.Text = OpenDialog();
+            txtAlisFatYol.Text = OpenDialog(txtAlisFatYol.Text);
         }
         private void btnSec2_Click(object sender, EventArgs e)
         {
-            txtSatisFatYol.Text = OpenDialog();
+            txtSatisFatYol.Text = OpenDialog(txtSatisFatYol.Text);
         }
         private void btnSec3_Click(object sender, EventArgs e)
         {
-            txtArsivYol.Text = OpenDialog();
+            txtArsivYol.Text = OpenDialog(txtArsivYol.Text);
         }
         private void btnSec4_Click(object sender, EventArgs e)
         {
-            txtAlisIrsYol.Text = OpenDialog();
+            txtAlisIrsYol.Text = OpenDialog(txtAlisIrsYol.Text);
         }
         private void btnSec5_Click(object sender, EventArgs e)
         {
-            txtSatisIrsYol.Text = OpenDialog();
+            txtSatisIrsYol.Text = OpenDialog(txtSatisIrsYol.Text);
         }
 
         /// <summary>
-        /// Returns an empty string when the dialog is cancelled or throws. Because the callers
-        /// assign the result directly, cancelling clears the path that was already entered.
+        /// Returns the given folder when the dialog is cancelled or throws, so the path that was
+        /// already entered stays.
         /// </summary>
-        private string OpenDialog()
+        private string OpenDialog(string folder)
         {
             try
             {
                 string file = string.Empty;
-                string folder = string.Empty;
                 using (var openFileDialog = new XtraFolderBrowserDialog())
                 {
                     if (openFileDialog.ShowDialog() == DialogResult.OK)
@@ -456,7 +456,7 @@ namespace Pellelix
             {
                 MessageBox.Show("İşleminiz gerçekleştirilirken hata meydana geldi.");
                 AllMetods.DosyayaYaz("HATANIN OLUŞTUĞU METOD : frmParametreler_1 --> OpenDialog() " + "\nTARİH : " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\n" + e);
-                return "";
+                return folder;
             }
         }
 

@@ -171,6 +171,7 @@ namespace Pellelix
             }
             catch (Exception ex)
             {
+                btnMailTest.Enabled = true;
                 MessageBox.Show("İşleminiz gerçekleştirilirken hata meydana geldi. Bağlantı başarısız.");
                 AllMetods.DosyayaYaz("HATANIN OLUŞTUĞU METOD : frmParametreler_1 --> btnMailTest_Click() \nTARİH : " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\n" + ex);
             }
@@ -330,39 +331,37 @@ namespace Pellelix
 
         private void btnSec1_Click(object sender, EventArgs e)
         {
-            txtAlisFatYol.Text = OpenDialog();
+            txtAlisFatYol.Text = OpenDialog(txtAlisFatYol.Text);
         }
 
         private void btnSec2_Click(object sender, EventArgs e)
         {
-            txtSatisFatYol.Text = OpenDialog();
+            txtSatisFatYol.Text = OpenDialog(txtSatisFatYol.Text);
         }
 
         private void btnSec3_Click(object sender, EventArgs e)
         {
-            txtArsivYol.Text = OpenDialog();
+            txtArsivYol.Text = OpenDialog(txtArsivYol.Text);
         }
 
         private void btnSec4_Click(object sender, EventArgs e)
         {
-            txtAlisIrsYol.Text = OpenDialog();
+            txtAlisIrsYol.Text = OpenDialog(txtAlisIrsYol.Text);
         }
 
         private void btnSec5_Click(object sender, EventArgs e)
         {
-            txtSatisIrsYol.Text = OpenDialog();
+            txtSatisIrsYol.Text = OpenDialog(txtSatisIrsYol.Text);
         }
 
         /// <summary>
-        /// Returns an empty string when the dialog is cancelled or fails. The Seç buttons assign
-        /// the result directly, so cancelling clears the path box.
+        /// Returns the given path when the dialog is cancelled or fails, so the Seç buttons keep
+        /// the path box as it was.
         /// </summary>
-        private string OpenDialog()
+        private string OpenDialog(string path)
         {
             try
             {
-                string path = string.Empty;
-
                 using (XtraFolderBrowserDialog fbd = new XtraFolderBrowserDialog())
                 {
                     if (fbd.ShowDialog() == DialogResult.OK)
@@ -376,7 +375,7 @@ namespace Pellelix
             {
                 MessageBox.Show("İşleminiz gerçekleştirilirken hata meydana geldi.");
                 AllMetods.DosyayaYaz("HATANIN OLUŞTUĞU METOD : frmParametreler_1 --> OpenDialog() \nTARİH : " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\n" + ex);
-                return "";
+                return path;
             }
         }
     }

@@ -116,6 +116,7 @@ namespace Pellelix
         List<FaturaGenelBilgileri> FaturaGenelBilgListesi = new List<FaturaGenelBilgileri>();
         private void btnFiltrele_Click(object sender, EventArgs e)
         {
+            ELogoMethodsSvc svcLogo = null;
             try
             {
                 // This clears the previous run's rows so a repeated Listele does not add them
@@ -124,9 +125,9 @@ namespace Pellelix
                 UIClass.LoadingPanel("Faturalar Getiriliyor...");
                 DateTime basTarih = dtFiltreBasTarih.DateTime;
                 DateTime bitTarih = dtFiltreBitTarih.DateTime;
-                ELogoMethodsSvc svcLogo = new ELogoMethodsSvc();
-                // The session is used only for this one query and is closed at once. Viewing,
-                // downloading and mailing each open their own session.
+                svcLogo = new ELogoMethodsSvc();
+                // The session is used only for this one query and is closed at once, also when it
+                // fails. Viewing, downloading and mailing each open their own session.
                 var logoFaturalari = LogoBelgeleri(svcLogo, basTarih, bitTarih);
                 svcLogo.Logout();
                 var result = new List<LogoFaturalari>();
@@ -318,6 +319,7 @@ namespace Pellelix
             }
             catch (Exception ex)
             {
+                svcLogo?.Logout();
                 UIClass.LoadingPanel(false);
                 MessageBox.Show(ex.Message);
                 AllMetods.DosyayaYaz($"HATANIN OLUŞTUĞU METOD : frmSatisIrsaliye --> btnFiltrele_Click \nTARİH : {DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}\n{ex}");
@@ -410,6 +412,7 @@ namespace Pellelix
 
         private void FaturaGoruntule()
         {
+            ELogoMethodsSvc svcLogo = null;
             try
             {
                 int rowHandle = gvFaturalar.FocusedRowHandle;
@@ -426,7 +429,7 @@ namespace Pellelix
                     return;
                 }
                 UIClass.LoadingPanel("Belge alındı, görüntüleniyor...");
-                ELogoMethodsSvc svcLogo = new ELogoMethodsSvc();
+                svcLogo = new ELogoMethodsSvc();
                 if (rowHandle >= 0)
                 {
                     string efatUuid = (string)gvFaturalar.GetRowCellValue(rowHandle, "EFatUUid");
@@ -470,6 +473,7 @@ namespace Pellelix
             }
             catch (Exception ex)
             {
+                svcLogo?.Logout();
                 UIClass.LoadingPanel(false);
                 AllMetods.DosyayaYaz($"HATANIN OLUŞTUĞU METOD : frmSatisIrsaliye --> FaturaGoruntule \nTARİH : {DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}\n{ex}");
             }
@@ -524,6 +528,7 @@ namespace Pellelix
         }
         private void MailGonder()
         {
+            ELogoMethodsSvc svcLogo = null;
             try
             {
                 List<string> dosyalar = new List<string>();
@@ -532,7 +537,7 @@ namespace Pellelix
                 // without notice. Rows whose fetch fails are also left out of the attachments and
                 // the text.
                 var rowHandles = gvFaturalar.GetSelectedRows().ToList();
-                ELogoMethodsSvc svcLogo = new ELogoMethodsSvc();
+                svcLogo = new ELogoMethodsSvc();
                 string aciklama = "";
                 string aciklamaBaslik = MailBaslik;
                 foreach (var rowHandle in rowHandles)
@@ -590,6 +595,7 @@ namespace Pellelix
             }
             catch (Exception ex)
             {
+                svcLogo?.Logout();
                 UIClass.LoadingPanel(false);
                 AllMetods.DosyayaYaz($"HATANIN OLUŞTUĞU METOD : frmSatisIrsaliye --> MailGonder \nTARİH : {DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}\n{ex}");
             }
@@ -597,8 +603,9 @@ namespace Pellelix
 
         private void gvFaturalar_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
         {
-            // The items are added to whatever menu this event offers, without checking which part
-            // of the grid was clicked.
+            // The items act on the focused row, so they go only into the menu of a row.
+            if (e.MenuType != GridMenuType.Row)
+                return;
             foreach (DXMenuItem item in this.CreateDataBindingItem)
             {
                 e.Menu.Items.Add(item);
@@ -647,7 +654,7 @@ namespace Pellelix
             }
             catch (Exception ex)
             {
-                svcDown.Logout();
+                svcDown?.Logout();
                 UIClass.LoadingPanel(false);
                 MessageBox.Show(ex.Message);
                 AllMetods.DosyayaYaz($"HATANIN OLUŞTUĞU METOD : frmSatisIrsaliye --> btnIndir_Click \nTARİH : {DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}\n{ex}");

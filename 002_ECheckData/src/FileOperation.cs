@@ -96,7 +96,7 @@ namespace ECheckData
 
         public static string CreateText(string[] deger, string fileNamePrefix = "")
         {
-            var newFile = ExeTempPath() + fileNamePrefix + DateTime.Now.ToString().Replace(" ", "").Replace(".", "").Replace(":", "") + ".txt";
+            var newFile = ExeTempPath() + fileNamePrefix + DateTime.Now.ToString().Replace(" ", "").Replace(".", "").Replace(":", "").Replace("/", "") + ".txt";
             File.WriteAllLines(newFile, deger);
             return newFile;
         }
@@ -108,7 +108,7 @@ namespace ECheckData
 
         public static string GenerateDateTimeFilePath()
         {
-            return DateTime.Now.ToString().Replace(".", "").Replace(",", "").Replace(":", "").Replace(" ", "");
+            return DateTime.Now.ToString().Replace(".", "").Replace(",", "").Replace(":", "").Replace(" ", "").Replace("/", "");
         }
 
         public static string PathCombine(params string[] prm)
@@ -130,8 +130,9 @@ namespace ECheckData
                     Directory.CreateDirectory(filePath);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Data.AllMetods.DosyayaYaz("HATANIN OLUŞTUĞU METOD : FileOperation --> CreateFolder() \nTARİH : " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\n" + ex);
             }
         }
 
@@ -150,9 +151,11 @@ namespace ECheckData
                             string filePath = FileOperation.PathCombine(tempDirectoryPath, entry.FullName);
                             if (!IsInsideFolder(tempDirectoryPath, filePath))
                                 continue;
+                            Directory.CreateDirectory(Path.GetDirectoryName(filePath));
                             using (Stream fs = new FileStream(filePath, FileMode.Create, FileAccess.Write))
+                            using (Stream entryStream = entry.Open())
                             {
-                                entry.Open().CopyTo(fs);
+                                entryStream.CopyTo(fs);
                             }
                             if (FileOperation.FileExists(filePath))
                             {

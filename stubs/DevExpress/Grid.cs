@@ -104,7 +104,13 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
-    public class PopupMenuShowingEventArgs : EventArgs { public DXPopupMenu Menu { get; } = new DXPopupMenu(); }
+    public enum GridMenuType { Column, Row }
+    public class PopupMenuShowingEventArgs : EventArgs
+    {
+        public PopupMenuShowingEventArgs(GridMenuType menuType, DXPopupMenu menu) { MenuType = menuType; Menu = menu; }
+        public GridMenuType MenuType { get; }
+        public DXPopupMenu Menu { get; }
+    }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 
     public class GridView : BaseView
@@ -165,7 +171,25 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DXPopupMenu ShowRowMenu(int rowHandle)
         {
             FocusedRowHandle = rowHandle;
-            var e = new PopupMenuShowingEventArgs();
+            return ShowMenu(GridMenuType.Row, new DXPopupMenu());
+        }
+
+        /// <summary>What a right click on a column header does: a menu that shows or hides each column, passed through PopupMenuShowing.</summary>
+        public DXPopupMenu ShowColumnMenu()
+        {
+            var menu = new DXPopupMenu();
+            foreach (var c in Columns)
+            {
+                var item = new DXMenuCheckItem(c.Caption ?? c.FieldName, c.Visible);
+                item.Click += (s, e) => c.Visible = !c.Visible;
+                menu.Items.Add(item);
+            }
+            return ShowMenu(GridMenuType.Column, menu);
+        }
+
+        DXPopupMenu ShowMenu(GridMenuType menuType, DXPopupMenu menu)
+        {
+            var e = new PopupMenuShowingEventArgs(menuType, menu);
             PopupMenuShowing?.Invoke(this, e);
             return e.Menu;
         }
@@ -178,13 +202,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             t.ColumnDisplayIndexChanged += (s, e) => Sync();
             t.CellMouseDown += (s, e) =>
             {
-                if (e.Button != MouseButtons.Right) return;
+                if (e.Button != MouseButtons.Right || e.RowIndex < 0 && e.ColumnIndex < 0) return;
                 var cm = new ContextMenuStrip();
-                if (e.RowIndex >= 0)
-                    foreach (var i in ShowRowMenu(e.RowIndex).Items) cm.Items.Add(i.Caption, null, (o, a) => i.PerformClick());
-                else if (e.ColumnIndex >= 0)
-                    foreach (var c in Columns)
-                        ((ToolStripMenuItem)cm.Items.Add(c.Caption ?? c.FieldName, null, (o, a) => c.Visible = !c.Visible)).Checked = c.Visible;
+                foreach (var i in (e.RowIndex >= 0 ? ShowRowMenu(e.RowIndex) : ShowColumnMenu()).Items)
+                    ((ToolStripMenuItem)cm.Items.Add(i.Caption, null, (o, a) => i.PerformClick())).Checked = (i as DXMenuCheckItem)?.Checked == true;
                 if (cm.Items.Count > 0) cm.Show(Cursor.Position);
             };
         }

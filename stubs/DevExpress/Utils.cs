@@ -53,6 +53,12 @@ namespace DevExpress.Utils.Menu
         public void PerformClick() => Click?.Invoke(this, EventArgs.Empty);
     }
 
+    public class DXMenuCheckItem : DXMenuItem
+    {
+        public DXMenuCheckItem(string caption, bool check) : base(caption) { Checked = check; }
+        public bool Checked { get; set; }
+    }
+
     public class DXPopupMenu
     {
         public List<DXMenuItem> Items { get; } = new List<DXMenuItem>();

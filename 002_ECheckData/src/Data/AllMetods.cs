@@ -114,7 +114,7 @@ namespace ECheckData.Data
         using (NetsisDb netsisDb = new NetsisDb())
         {
           string sqlfaturaList =
-              @"SELECT Sube = (SELECT s.UNVAN FROM TBLSUBELER s WITH (NOLOCK)  WHERE s.SUBE_KODU=0), [TARIH] as BelgeTarih
+              @"SELECT Sube = (SELECT s.UNVAN FROM TBLSUBELER s WITH (NOLOCK)  WHERE s.SUBE_KODU=TBLFATUIRS.SUBE_KODU), [TARIH] as BelgeTarih
       ,[FATIRS_NO] as NetsisBelgeNo
 	  ,[GIB_FATIRS_NO] as GibBelgeNo
       ,[TIPI] as BelgeTipi
@@ -141,7 +141,7 @@ namespace ECheckData.Data
           }
 
           // Same shape as the sales query but filtered by the archive series list. The branch name
-          // is always read from branch 0 for every row, whatever the row's own branch is.
+          // is read from each row's own branch.
           var liste = netsisDb.Database.SqlQuery<NetsisFaturalari>(sqlfaturaList, StaticClass.NetsisSube, StaticClass.ArsivSeri).ToList();
 
           return liste;
@@ -164,7 +164,7 @@ namespace ECheckData.Data
         using (NetsisDb netsisDb = new NetsisDb())
         {
           string sqlfaturaList =
-              @"SELECT SUBE_KODU as Sube, [TARIH] as BelgeTarih
+              @"SELECT CAST(SUBE_KODU as varchar(10)) as Sube, [TARIH] as BelgeTarih
       ,[FATIRS_NO] as NetsisBelgeNo
 	  ,[GIB_FATIRS_NO] as GibBelgeNo
       ,[TIPI] as BelgeTipi
@@ -211,7 +211,7 @@ namespace ECheckData.Data
         using (NetsisDb netsisDb = new NetsisDb())
         {
           string sqlfaturaList =
-              @"SELECT SUBE_KODU as Sube, [TARIH] as BelgeTarih
+              @"SELECT CAST(SUBE_KODU as varchar(10)) as Sube, [TARIH] as BelgeTarih
       ,[FATIRS_NO] as NetsisBelgeNo
 	  ,[GIB_FATIRS_NO] as GibBelgeNo
       ,[TIPI] as BelgeTipi
@@ -298,14 +298,15 @@ namespace ECheckData.Data
           string sql = "SELECT [SIRKET] FROM [NETSIS].[dbo].[SIRKETLER30] WITH (NOLOCK) ";
           var sirketListesi = _dbContext.Database.SqlQuery<string>(sql).ToList();
           // An empty result and a failed query both return an empty list, so callers cannot tell a
-          // connection failure from no companies.
+          // connection failure from no companies; a failure is written to the log.
           if (sirketListesi.Count() > 0)
             return sirketListesi;
           return new List<string>();
         }
       }
-      catch (Exception)
+      catch (Exception ex)
       {
+        DosyayaYaz("HATANIN OLUŞTUĞU METOD : AllMetods --> SirketListesi() \nTARİH : " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\n" + ex);
         return new List<string>();
       }
     }
@@ -377,8 +378,9 @@ WHERE TBLCASABIT.CARI_KOD = @p0";
           return new CariBilgi();
         }
       }
-      catch (Exception)
+      catch (Exception ex)
       {
+        DosyayaYaz("HATANIN OLUŞTUĞU METOD : AllMetods --> CariBilgiler() \nTARİH : " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\n" + ex);
         return new CariBilgi();
       }
     }
@@ -412,8 +414,9 @@ WHERE (CASE
           return new CariBilgi();
         }
       }
-      catch (Exception)
+      catch (Exception ex)
       {
+        DosyayaYaz("HATANIN OLUŞTUĞU METOD : AllMetods --> CariBilgiler2() \nTARİH : " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\n" + ex);
         return new CariBilgi();
       }
     }
@@ -899,7 +902,8 @@ ORDER BY STHAR.STHAR_KDV;
       }
       catch (Exception ex)
       {
-        // Any failure reports the customer as not registered.
+        // Any failure reports the customer as not registered, and is written to the log.
+        DosyayaYaz("HATANIN OLUŞTUĞU METOD : AllMetods --> MukellefMi() \nTARİH : " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\n" + ex);
         return false;
       }
     }

@@ -21,8 +21,8 @@ namespace ECheckData.Data
             catch (Exception)
             {
 
-                // Any failure is swallowed, so callers cannot tell whether the write happened.
-                return;
+                // A failure goes on to the caller, which then knows the write did not happen.
+                throw;
             }
         }
         public void JsonDosyayaYaz(string text,string veriTabani)
@@ -37,7 +37,8 @@ namespace ECheckData.Data
             catch (Exception)
             {
 
-                return;
+                // The store may already be truncated, so the caller must learn that the save failed.
+                throw;
             }
         }
         public string JsonDosyadanOku(string veriTabani)

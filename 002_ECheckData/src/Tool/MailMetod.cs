@@ -99,7 +99,7 @@ namespace ECheckData.Tool
                 {
                     From = new MailAddress(gonderenAdres, gorunenIsim),
                 };
-                headersNotificationMailler = headersNotificationMailler.Replace(";", ",");
+                headersNotificationMailler = headersNotificationMailler?.Replace(";", ",");
                 if (headersNotificationMailler.IsNotNullOrWhiteSpace())
                 {
                     var dkimMaillers = headersNotificationMailler.Split(',');
@@ -121,7 +121,7 @@ namespace ECheckData.Tool
                     }
                 }
 
-                bccMailler = bccMailler.Replace(";", ",");
+                bccMailler = bccMailler?.Replace(";", ",");
                 if(bccMailler.IsNotNullOrWhiteSpace())
                 {
                     var bccMaillist = bccMailler.Split(',');
@@ -147,7 +147,9 @@ namespace ECheckData.Tool
                 if(av!=null)
                     mesaj.AlternateViews.Add(av);
 
-                smtp.Send(mesaj);
+                using (smtp)
+                using (mesaj)
+                    smtp.Send(mesaj);
                 return new MailSendStatus()
                 {
                     Detay = string.Empty,
