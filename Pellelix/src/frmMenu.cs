@@ -5,9 +5,7 @@ using ECheckData;
 
 namespace Pellelix
 {
-    public partial class frmMenu :
-        DevExpress.XtraBars.Ribbon.
-        RibbonForm
+    public partial class frmMenu : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         IniFiles myIni = new IniFiles(ECheckData.Data.StaticClass.AppPath + ECheckData.Data.StaticClass.Cfg);
        

@@ -16,7 +16,7 @@ namespace Pellelix
     {
         private readonly FileMethod fm = new FileMethod();
 
-        private readonly IniFiles myIni = new IniFiles(StaticClass.AppPath + "\\PELLELIXCn.cfg");
+        private readonly IniFiles myIni = new IniFiles(StaticClass.AppPath + StaticClass.Cfg);
         int gizli = 1;
         int gizli1 = 1;
         int gizli2 = 1;
@@ -181,9 +181,9 @@ namespace Pellelix
                                     sube.mail.mailAdres = txtMail.Text.Trim();
                                     sube.mail.mailSifre = txtMailSifre.Text.Trim();
                                     sube.mail.mailUnvan = txtUnvan.Text.Trim();
-                                    sube.mail.smptAdres = txtFirmaSMTP.Text.Trim(); ;
-                                    sube.mail.smptPort = txtFirmaSMTPPort.Text.Trim(); ;
-                                    sube.mail.ssl = txtSSL.Checked; ;
+                                    sube.mail.smptAdres = txtFirmaSMTP.Text.Trim();
+                                    sube.mail.smptPort = txtFirmaSMTPPort.Text.Trim();
+                                    sube.mail.ssl = txtSSL.Checked;
                                 }
                                 else
                                 {
@@ -442,7 +442,6 @@ namespace Pellelix
         {
             try
             {
-                string file = string.Empty;
                 using (var openFileDialog = new XtraFolderBrowserDialog())
                 {
                     if (openFileDialog.ShowDialog() == DialogResult.OK)

@@ -7,7 +7,6 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net.Mail;
 using System.Windows.Forms;
 
 namespace Pellelix
@@ -157,7 +156,7 @@ namespace Pellelix
                     // Convert.ToInt32 throws on an empty or non-numeric port, and the catch below
                     // reports it as a failed connection. txtMail.Text fills three arguments, so
                     // the address being configured is also the one the test uses.
-                    var durum = MailMetod.MailGonder(txtUnvan.Text + " - PELLELIX Test Maili - " + DateTime.Now, "PELLELIX uygulamanızın mail parametreleri doğru yapılandırılmıştır.", emailList, txtFirmaSMTP.Text, Convert.ToInt32(txtFirmaSMTPPort.Text), txtSSL.Checked, txtMail.Text, txtMailSifre.Text, txtMail.Text, txtUnvan.Text, (List<Attachment>)null, (AlternateView)null, "", "");
+                    var durum = MailMetod.MailGonder(txtUnvan.Text + " - PELLELIX Test Maili - " + DateTime.Now, "PELLELIX uygulamanızın mail parametreleri doğru yapılandırılmıştır.", emailList, txtFirmaSMTP.Text, Convert.ToInt32(txtFirmaSMTPPort.Text), txtSSL.Checked, txtMail.Text, txtMailSifre.Text, txtMail.Text, txtUnvan.Text, null, null, "", "");
                     if (durum.Durum)
                     {
                         MessageBox.Show("Mail gönderim işlemi başarılı");
@@ -319,8 +318,7 @@ namespace Pellelix
                 // until the menu is closed.
                 Hide();
 
-                frmMenu cf = new frmMenu();
-                cf.ShowDialog();
+                new frmMenu().ShowDialog();
             }
             catch (Exception ex)
             {

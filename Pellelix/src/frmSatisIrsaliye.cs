@@ -93,8 +93,7 @@ namespace Pellelix
                 // The default range is the whole previous calendar month. For example, if today is
                 // 31 March, AddMonths(-1) gives 28 or 29 February, so the range is 1 February to
                 // the last day of February. The end date carries a 00:00 time.
-                DateTime dt = DateTime.Now;
-                DateTime bugun = dt.AddMonths(-1) ;
+                DateTime bugun = DateTime.Now.AddMonths(-1);
                 DateTime bidayi = new DateTime(bugun.Year, bugun.Month, 1);
                 DateTime bson = bidayi.AddMonths(1).AddDays(-1);
 
@@ -136,7 +135,7 @@ namespace Pellelix
                 if (logoFaturalari.ExtraData != null)
                     result = ((List<ELogoMethodsSvc.GetDocumentsData>)logoFaturalari.ExtraData).Select(s => new LogoFaturalari
                     {
-                        BelgeTarihi = Convert.ToDateTime(s.IssueDate),
+                        BelgeTarihi = s.IssueDate,
                         EFatTipi = s.InvoiceType,
                         EFatUUid = s.Uuid,
                         EFatBelgeNo = s.ElementId,
@@ -192,7 +191,7 @@ namespace Pellelix
                             NetsisAraToplam = Convert.ToDouble(item.AraToplam),
                             NetsisBelgeNo = item.NetsisBelgeNo,
                             NetsisBrutToplam = Convert.ToDouble(item.BrutToplam),
-                            NetsisDovizTipi = (int)item.DovizTipi,
+                            NetsisDovizTipi = item.DovizTipi,
                             NetsisGenelToplam = Convert.ToDouble(item.GenelToplam),
                             NetsisKalemAdedi = item.KalemAdedi,
                             NetsisKdvToplam = Convert.ToDouble(item.KdvToplam),
@@ -237,7 +236,7 @@ namespace Pellelix
                             NetsisAraToplam = Convert.ToDouble(item.AraToplam),
                             NetsisBelgeNo = item.NetsisBelgeNo,
                             NetsisBrutToplam = Convert.ToDouble(item.BrutToplam),
-                            NetsisDovizTipi = (int)item.DovizTipi,
+                            NetsisDovizTipi = item.DovizTipi,
                             NetsisGenelToplam = Convert.ToDouble(item.GenelToplam),
                             NetsisKalemAdedi = item.KalemAdedi,
                             NetsisKdvToplam = Convert.ToDouble(item.KdvToplam),

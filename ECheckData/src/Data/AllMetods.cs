@@ -913,13 +913,12 @@ ORDER BY STHAR.STHAR_KDV;
       {
         // The year is the four characters after the series, so a document keeps its own year.
         var yil = NetsisFatNo.Substring(3, 4);
-        var netsisFatNo = NetsisFatNo;
         // Takes the first three characters as the series. A number shorter than 7 characters makes
         // Substring throw, and the catch then returns an empty string.
-        string seri = netsisFatNo.Substring(0, 3);
+        string seri = NetsisFatNo.Substring(0, 3);
         // Keeps everything from index 7 on as the sequence part. The source is therefore assumed
         // to be a 3-character series, a 4-character year, then the sequence.
-        var siraNo = netsisFatNo.Substring(7);
+        var siraNo = NetsisFatNo.Substring(7);
 
         // For "ABC202300000123", the result is "ABC" + "2023" + "0" + "00000123".
         var logoFatNo = seri + yil + "0" + siraNo;

@@ -160,10 +160,9 @@ namespace ECheckData.Tool
             }
             catch (Exception ex)
             {
-                var exx = ex.Message;
                 return new MailSendStatus()
                 {
-                    Detay = "Hata:" + exx,
+                    Detay = "Hata:" + ex.Message,
                     Durum = false,
                     Mesaj = "Mail gönderilirken hata oluştu."
                 };
