@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using DevExpress.Utils.Menu;
-using DevExpress.XtraBars.Alerter;
-using DevExpress.XtraDialogs;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;

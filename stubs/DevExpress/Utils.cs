@@ -64,6 +64,3 @@ namespace DevExpress.Utils.Menu
         public List<DXMenuItem> Items { get; } = new List<DXMenuItem>();
     }
 }
-
-namespace DevExpress.XtraBars.Alerter { class AlertControl { } }
-namespace DevExpress.XtraDialogs { class XtraDialogs { } }
