@@ -121,7 +121,7 @@ INSERT INTO EFATCARIEKR VALUES ('1234567890', '2024-01-10');");
             Assert.Equal(new[] { (10m, 151.5m, 0, 0, 0), (20m, 200m, 0, 0, 0) }, M(AllMetods.AlisMatrahi(bas, bit, 1)));
             Assert.Equal(new[] { (20m, 30m, 0, 0, 0) }, M(AllMetods.AlisIadeMatrahi(bas, bit, 1)));
             Assert.Equal(new[] { (1m, 100m, 0, 0, 0), (20m, 300m, 0, 0, 0) }, M(AllMetods.SatisMatrahi(bas, bit, 1)));
-            Assert.Equal(new[] { (10m, 70m, 0, 0, 0) }, M(AllMetods.SatisIadeMAtrahi(bas, bit, 1)));
+            Assert.Equal(new[] { (10m, 70m, 0, 0, 0) }, M(AllMetods.SatisIadeMatrahi(bas, bit, 1)));
         }
     }
 }

@@ -136,17 +136,17 @@ namespace ECheckData
             }
         }
 
-        public static List<string> ZipToFiles(string zipFilePath, string tempDirectoryPath, string dosyaUzuntisiFiltresi = ".pdf")
+        public static List<string> ZipToFiles(string zipFilePath, string tempDirectoryPath, string dosyaUzantisiFiltresi = ".pdf")
         {
             var dosyaYollari = new List<string>();
-            using (var fileStram = new FileStream(zipFilePath, FileMode.Open))
+            using (var fileStream = new FileStream(zipFilePath, FileMode.Open))
             {
 
-                using (var archive = new ZipArchive(fileStram, ZipArchiveMode.Read))
+                using (var archive = new ZipArchive(fileStream, ZipArchiveMode.Read))
                 {
                     foreach (var entry in archive.Entries)
                     {
-                        if (entry.Name.EndsWith(dosyaUzuntisiFiltresi))
+                        if (entry.Name.EndsWith(dosyaUzantisiFiltresi))
                         {
                             string filePath = FileOperation.PathCombine(tempDirectoryPath, entry.FullName);
                             if (!IsInsideFolder(tempDirectoryPath, filePath))

@@ -13,8 +13,8 @@ namespace Pellelix
         {
             InitializeComponent();
             // The default range is the whole previous calendar month, as on the other screens.
-            DateTime bugun = DateTime.Now.AddMonths(-1);
-            dtFiltreBasTarih.DateTime = new DateTime(bugun.Year, bugun.Month, 1);
+            DateTime gecenAy = DateTime.Now.AddMonths(-1);
+            dtFiltreBasTarih.DateTime = new DateTime(gecenAy.Year, gecenAy.Month, 1);
             dtFiltreBitTarih.DateTime = dtFiltreBasTarih.DateTime.AddMonths(1).AddDays(-1);
         }
 

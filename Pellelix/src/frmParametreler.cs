@@ -17,9 +17,9 @@ namespace Pellelix
         private readonly FileMethod fm = new FileMethod();
 
         private readonly IniFiles myIni = new IniFiles(StaticClass.AppPath + StaticClass.Cfg);
-        int gizli = 1;
-        int gizli1 = 1;
-        int gizli2 = 1;
+        int mailSifreGizli = 1;
+        int logoSifreGizli = 1;
+        int sqlSifreGizli = 1;
 
         List<Sirket> sirketList = new List<Sirket>();
         public frmParametreler()
@@ -319,17 +319,17 @@ namespace Pellelix
         }
         private void btnGoster_Click(object sender, EventArgs e)
         {
-            // gizli is 1 while the mail password is masked. Setting PasswordChar to '\0' shows the
-            // text in plain form.
-            if (gizli == 1)
+            // mailSifreGizli is 1 while the mail password is masked. Setting PasswordChar to '\0'
+            // shows the text in plain form.
+            if (mailSifreGizli == 1)
             {
                 txtMailSifre.PasswordChar = '\0';
-                gizli = 0;
+                mailSifreGizli = 0;
                 btnGoster.Text = "Gizle";
             }
             else
             {
-                gizli = 1;
+                mailSifreGizli = 1;
                 btnGoster.Text = "Göster";
 
                 txtMailSifre.PasswordChar = '*';
@@ -377,16 +377,16 @@ namespace Pellelix
         }
         private void simpleButton2_Click(object sender, EventArgs e)
         {
-            // gizli1 follows the same rule as gizli, for the portal password.
-            if (gizli1 == 1)
+            // logoSifreGizli follows the same rule as mailSifreGizli, for the portal password.
+            if (logoSifreGizli == 1)
             {
                 txtLogoSifre.PasswordChar = '\0';
-                gizli1 = 0;
+                logoSifreGizli = 0;
                 simpleButton2.Text = "Gizle";
             }
             else
             {
-                gizli1 = 1;
+                logoSifreGizli = 1;
                 simpleButton2.Text = "Göster";
 
                 txtLogoSifre.PasswordChar = '*';
@@ -394,16 +394,16 @@ namespace Pellelix
         }
         private void simpleButton1_Click(object sender, EventArgs e)
         {
-            // gizli2 follows the same rule as gizli, for the SQL password.
-            if (gizli2 == 1)
+            // sqlSifreGizli follows the same rule as mailSifreGizli, for the SQL password.
+            if (sqlSifreGizli == 1)
             {
                 txtNetsisSqlPass.PasswordChar = '\0';
-                gizli2 = 0;
+                sqlSifreGizli = 0;
                 simpleButton1.Text = "Gizle";
             }
             else
             {
-                gizli2 = 1;
+                sqlSifreGizli = 1;
                 simpleButton1.Text = "Göster";
 
                 txtNetsisSqlPass.PasswordChar = '*';
@@ -442,11 +442,11 @@ namespace Pellelix
         {
             try
             {
-                using (var openFileDialog = new XtraFolderBrowserDialog())
+                using (var fbd = new XtraFolderBrowserDialog())
                 {
-                    if (openFileDialog.ShowDialog() == DialogResult.OK)
+                    if (fbd.ShowDialog() == DialogResult.OK)
                     {
-                        folder = openFileDialog.SelectedPath;
+                        folder = fbd.SelectedPath;
                     }
                 }
                 return folder;

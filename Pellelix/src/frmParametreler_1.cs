@@ -95,42 +95,42 @@ namespace Pellelix
             }
         }
 
-        int gizli1 = 1;
+        int logoSifreGizli = 1;
         /// <summary>
-        /// gizli1 at 1 means the portal password is masked. Each click flips both the mask and the
-        /// button caption.
+        /// logoSifreGizli at 1 means the portal password is masked. Each click flips both the mask
+        /// and the button caption.
         /// </summary>
         private void simpleButton2_Click(object sender, EventArgs e)
         {
-            if (gizli1 == 1)
+            if (logoSifreGizli == 1)
             {
                 txtLogoSifre.PasswordChar = '\0';
-                gizli1 = 0;
+                logoSifreGizli = 0;
                 simpleButton2.Text = "Gizle";
             }
             else
             {
-                gizli1 = 1;
+                logoSifreGizli = 1;
                 simpleButton2.Text = "Göster";
                 txtLogoSifre.PasswordChar = '*';
             }
         }
 
-        int gizli = 1;
+        int mailSifreGizli = 1;
         /// <summary>
         /// This is the same toggle as above, applied to the mail password with its own flag.
         /// </summary>
         private void btnGoster_Click(object sender, EventArgs e)
         {
-            if (gizli == 1)
+            if (mailSifreGizli == 1)
             {
                 txtMailSifre.PasswordChar = '\0';
-                gizli = 0;
+                mailSifreGizli = 0;
                 btnGoster.Text = "Gizle";
             }
             else
             {
-                gizli = 1;
+                mailSifreGizli = 1;
                 btnGoster.Text = "Göster";
                 txtMailSifre.PasswordChar = '*';
             }

@@ -25,7 +25,7 @@ namespace Pellelix
                 Ekle(liste, sube, RaporTip.Alis, AllMetods.AlisMatrahi(bas, bit, sube));
                 Ekle(liste, sube, RaporTip.AlisIade, AllMetods.AlisIadeMatrahi(bas, bit, sube));
                 Ekle(liste, sube, RaporTip.Satis, AllMetods.SatisMatrahi(bas, bit, sube));
-                Ekle(liste, sube, RaporTip.SatiIade, AllMetods.SatisIadeMAtrahi(bas, bit, sube));
+                Ekle(liste, sube, RaporTip.SatiIade, AllMetods.SatisIadeMatrahi(bas, bit, sube));
             }
             return liste;
         }

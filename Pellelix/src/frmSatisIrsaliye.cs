@@ -22,29 +22,29 @@ namespace Pellelix
 {
     public partial class frmSatisIrsaliye : DevExpress.XtraEditors.XtraForm
     {
-        private List<DevExpress.Utils.Menu.DXMenuItem> createDataBindingItem;
+        private List<DevExpress.Utils.Menu.DXMenuItem> satirMenuOgeleri;
 
-        protected List<DevExpress.Utils.Menu.DXMenuItem> CreateDataBindingItem
+        protected List<DevExpress.Utils.Menu.DXMenuItem> SatirMenuOgeleri
         {
             get
             {
                 // A new list and new menu items are built on every read, so each popup gets fresh
                 // items and handlers never pile up on shared instances. Both items act on the
                 // focused row.
-                this.createDataBindingItem = new List<DevExpress.Utils.Menu.DXMenuItem>();
+                this.satirMenuOgeleri = new List<DevExpress.Utils.Menu.DXMenuItem>();
                 DXMenuItem menuItem = new DXMenuItem("Belge Görüntüle");
                 menuItem.Click += (s, ee) =>
                 {
                     FaturaGoruntule();
                 };
-                this.createDataBindingItem.Add(menuItem);
+                this.satirMenuOgeleri.Add(menuItem);
                 DXMenuItem menuItem1 = new DXMenuItem("Netsis Fatura Kalemleri");
                 menuItem1.Click += (s, ee) =>
                 {
                     NetsisFaturaKalemleri();
                 };
-                this.createDataBindingItem.Add(menuItem1);
-                return this.createDataBindingItem;
+                this.satirMenuOgeleri.Add(menuItem1);
+                return this.satirMenuOgeleri;
             }
         }
 
@@ -91,12 +91,12 @@ namespace Pellelix
                 // The default range is the whole previous calendar month. For example, if today is
                 // 31 March, AddMonths(-1) gives 28 or 29 February, so the range is 1 February to
                 // the last day of February. The end date carries a 00:00 time.
-                DateTime bugun = DateTime.Now.AddMonths(-1);
-                DateTime bidayi = new DateTime(bugun.Year, bugun.Month, 1);
-                DateTime bson = bidayi.AddMonths(1).AddDays(-1);
+                DateTime gecenAy = DateTime.Now.AddMonths(-1);
+                DateTime ayBasi = new DateTime(gecenAy.Year, gecenAy.Month, 1);
+                DateTime aySonu = ayBasi.AddMonths(1).AddDays(-1);
 
-                dtFiltreBasTarih.DateTime = bidayi;
-                dtFiltreBitTarih.DateTime = bson;
+                dtFiltreBasTarih.DateTime = ayBasi;
+                dtFiltreBitTarih.DateTime = aySonu;
             }
             catch (Exception ex)
             {
@@ -603,7 +603,7 @@ namespace Pellelix
             // The items act on the focused row, so they go only into the menu of a row.
             if (e.MenuType != GridMenuType.Row)
                 return;
-            foreach (DXMenuItem item in this.CreateDataBindingItem)
+            foreach (DXMenuItem item in this.SatirMenuOgeleri)
             {
                 e.Menu.Items.Add(item);
             }

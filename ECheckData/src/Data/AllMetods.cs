@@ -9,11 +9,11 @@ namespace ECheckData.Data
 {
   public static class AllMetods
   {
-    public static List<NetsisFaturalari> NetsisAlisFaturalari(DateTime dataBas, DateTime dateBit)
+    public static List<NetsisFaturalari> NetsisAlisFaturalari(DateTime dateBas, DateTime dateBit)
     {
       try
       {
-        string dataBasSql = dataBas.ToString("yyyy-MM-dd");
+        string dateBasSql = dateBas.ToString("yyyy-MM-dd");
         string dateBitSql = dateBit.ToString("yyyy-MM-dd");
 
         using (NetsisDb netsisDb = new NetsisDb())
@@ -37,10 +37,10 @@ namespace ECheckData.Data
           if (!StaticClass.MerkezMi)
             sqlfaturaList +=
                 " where FTIRSIP='2' and TBLFATUIRS.SUBE_KODU=@p0" +
-                "  and TARIH BETWEEN '" + dataBasSql + "' and '" + dateBitSql + "' ";
+                "  and TARIH BETWEEN '" + dateBasSql + "' and '" + dateBitSql + "' ";
           else
             sqlfaturaList +=
-                " where FTIRSIP='2' and TARIH BETWEEN '" + dataBasSql + "' and '" + dateBitSql + "' ";
+                " where FTIRSIP='2' and TARIH BETWEEN '" + dateBasSql + "' and '" + dateBitSql + "' ";
 
           // @p0 is passed even when MerkezMi is true and the SQL has no @p0. The extra parameter
           // is simply unused.
@@ -58,11 +58,11 @@ namespace ECheckData.Data
       }
 
     }
-    public static List<NetsisFaturalari> NetsisSatisFaturalari(DateTime dataBas, DateTime dateBit)
+    public static List<NetsisFaturalari> NetsisSatisFaturalari(DateTime dateBas, DateTime dateBit)
     {
       try
       {
-        string dataBasSql = dataBas.ToString("yyyy-MM-dd");
+        string dateBasSql = dateBas.ToString("yyyy-MM-dd");
         string dateBitSql = dateBit.ToString("yyyy-MM-dd");
 
         using (NetsisDb netsisDb = new NetsisDb())
@@ -86,11 +86,11 @@ namespace ECheckData.Data
           if (!StaticClass.MerkezMi)
             sqlfaturaList += " where FTIRSIP='1' and TBLFATUIRS.SUBE_KODU=@p0" +
                              "  and @p1 LIKE '%' + LEFT(FATIRS_NO, 3) + '%' " +
-                             " and TARIH BETWEEN '" + dataBasSql + "' and '" + dateBitSql + "' ";
+                             " and TARIH BETWEEN '" + dateBasSql + "' and '" + dateBitSql + "' ";
           else
             sqlfaturaList += "where FTIRSIP='1' " +
                              " and @p1 LIKE '%' + LEFT(FATIRS_NO, 3) + '%' " +
-                             " and TARIH BETWEEN '" + dataBasSql + "' and '" + dateBitSql + "' ";
+                             " and TARIH BETWEEN '" + dateBasSql + "' and '" + dateBitSql + "' ";
 
           var liste = netsisDb.Database.SqlQuery<NetsisFaturalari>(sqlfaturaList, StaticClass.NetsisSube, StaticClass.FaturaSeri).ToList();
 
@@ -104,11 +104,11 @@ namespace ECheckData.Data
       }
 
     }
-    public static List<NetsisFaturalari> NetsisSatisArsivFaturalari(DateTime dataBas, DateTime dateBit)
+    public static List<NetsisFaturalari> NetsisSatisArsivFaturalari(DateTime dateBas, DateTime dateBit)
     {
       try
       {
-        string dataBasSql = dataBas.ToString("yyyy-MM-dd");
+        string dateBasSql = dateBas.ToString("yyyy-MM-dd");
         string dateBitSql = dateBit.ToString("yyyy-MM-dd");
 
         using (NetsisDb netsisDb = new NetsisDb())
@@ -131,13 +131,13 @@ namespace ECheckData.Data
           {
             sqlfaturaList += "where FTIRSIP='1' and SUBE_KODU=@p0 and " +
                              "@p1 LIKE '%' + LEFT(FATIRS_NO, 3) + '%' " +
-                             " and TARIH BETWEEN '" + dataBasSql + "' and'" + dateBitSql + "'";
+                             " and TARIH BETWEEN '" + dateBasSql + "' and'" + dateBitSql + "'";
           }
           else
           {
             sqlfaturaList += "where FTIRSIP='1' " +
                              " and @p1 LIKE '%' + LEFT(FATIRS_NO, 3) + '%' " +
-                             " and TARIH BETWEEN '" + dataBasSql + "' and'" + dateBitSql + "'";
+                             " and TARIH BETWEEN '" + dateBasSql + "' and'" + dateBitSql + "'";
           }
 
           // Same shape as the sales query but filtered by the archive series list. The branch name
@@ -154,11 +154,11 @@ namespace ECheckData.Data
       }
 
     }
-    public static List<NetsisFaturalari> NetsisAlisIrsaliye(DateTime dataBas, DateTime dateBit)
+    public static List<NetsisFaturalari> NetsisAlisIrsaliye(DateTime dateBas, DateTime dateBit)
     {
       try
       {
-        string dataBasSql = dataBas.ToString("yyyy-MM-dd");
+        string dateBasSql = dateBas.ToString("yyyy-MM-dd");
         string dateBitSql = dateBit.ToString("yyyy-MM-dd");
 
         using (NetsisDb netsisDb = new NetsisDb())
@@ -181,12 +181,12 @@ namespace ECheckData.Data
           {
             // FTIRSIP '4' selects purchase waybills, and '3' below selects sales waybills.
             sqlfaturaList += "where FTIRSIP='4' and SUBE_KODU=@p0" +
-                             " and TARIH BETWEEN '" + dataBasSql + "' and'" + dateBitSql + "'";
+                             " and TARIH BETWEEN '" + dateBasSql + "' and'" + dateBitSql + "'";
           }
           else
           {
             sqlfaturaList += "where FTIRSIP='4'" +
-                             " and TARIH BETWEEN '" + dataBasSql + "' and'" + dateBitSql + "'";
+                             " and TARIH BETWEEN '" + dateBasSql + "' and'" + dateBitSql + "'";
           }
 
           var liste = netsisDb.Database.SqlQuery<NetsisFaturalari>(sqlfaturaList, StaticClass.NetsisSube).ToList();
@@ -201,11 +201,11 @@ namespace ECheckData.Data
       }
 
     }
-    public static List<NetsisFaturalari> NetsisSatisIrsaliye(DateTime dataBas, DateTime dateBit)
+    public static List<NetsisFaturalari> NetsisSatisIrsaliye(DateTime dateBas, DateTime dateBit)
     {
       try
       {
-        string dataBasSql = dataBas.ToString("yyyy-MM-dd");
+        string dateBasSql = dateBas.ToString("yyyy-MM-dd");
         string dateBitSql = dateBit.ToString("yyyy-MM-dd");
 
         using (NetsisDb netsisDb = new NetsisDb())
@@ -227,12 +227,12 @@ namespace ECheckData.Data
           if (!StaticClass.MerkezMi)
           {
             sqlfaturaList += "where FTIRSIP='3' and SUBE_KODU=@p0" +
-                             " and TARIH BETWEEN '" + dataBasSql + "' and'" + dateBitSql + "'";
+                             " and TARIH BETWEEN '" + dateBasSql + "' and'" + dateBitSql + "'";
           }
           else
           {
             sqlfaturaList += "where FTIRSIP='3'" +
-                             " and TARIH BETWEEN '" + dataBasSql + "' and'" + dateBitSql + "'";
+                             " and TARIH BETWEEN '" + dateBasSql + "' and'" + dateBitSql + "'";
           }
 
           var liste = netsisDb.Database.SqlQuery<NetsisFaturalari>(sqlfaturaList, StaticClass.NetsisSube).ToList();
@@ -420,10 +420,10 @@ WHERE (CASE
         return new CariBilgi();
       }
     }
-    public static List<short> Subeler(DateTime dataBas, DateTime dateBit)
+    public static List<short> Subeler(DateTime dateBas, DateTime dateBit)
     {
       {
-        string dataBasSql = dataBas.ToString("yyyy-MM-dd");
+        string dateBasSql = dateBas.ToString("yyyy-MM-dd");
         string dateBitSql = dateBit.ToString("yyyy-MM-dd");
 
         try
@@ -442,7 +442,7 @@ WHERE (CASE
                 " 0 END" +
                 " ) AS FATALTM1,\r\n" +
                 "       SUM(CASE WHEN FAT_ALTM2 > 0 THEN FAT_ALTM2 ELSE 0 END) AS FATALTM2\r\n" +
-                "       FROM tblFATUIRS WITH (NOLOCK) WHERE (TARIH BETWEEN '" + dataBasSql + "' and '" + dateBitSql + "') AND (FTIRSIP BETWEEN '1' AND '2') AND(KDV <> 0) AND(TIPI IN(1, 2, 3, 4, 5, 6)) " +
+                "       FROM tblFATUIRS WITH (NOLOCK) WHERE (TARIH BETWEEN '" + dateBasSql + "' and '" + dateBitSql + "') AND (FTIRSIP BETWEEN '1' AND '2') AND(KDV <> 0) AND(TIPI IN(1, 2, 3, 4, 5, 6)) " +
                 "GROUP BY SUBE_KODU, FTIRSIP ORDER BY SUBE_KODU, FTIRSIP; ";
 
             var response = netsisDb.Database.SqlQuery<SubeBilgi>(sqlSube).ToList();
@@ -464,9 +464,9 @@ WHERE (CASE
     /// Purchase VAT base per VAT rate for one branch. Only TOPLAM1 holds data, and the other totals
     /// are always zero so the rows fit KdvBilgi.
     /// </summary>
-    public static List<KdvBilgi> AlisMatrahi(DateTime dataBas, DateTime dateBit, short SubeKodu)
+    public static List<KdvBilgi> AlisMatrahi(DateTime dateBas, DateTime dateBit, short SubeKodu)
     {
-      string dataBasSql = dataBas.ToString("yyyy-MM-dd");
+      string dateBasSql = dateBas.ToString("yyyy-MM-dd");
       string dateBitSql = dateBit.ToString("yyyy-MM-dd");
 
       try
@@ -532,7 +532,7 @@ SELECT STHAR.STHAR_KDV,
 FROM TBLSTHAR STHAR WITH (NOLOCK),
      TBLFATUIRS FATUIRS WITH (NOLOCK)
 WHERE (FATUIRS.TARIH
-      BETWEEN '" + dataBasSql + "' and '" + dateBitSql + @"' )
+      BETWEEN '" + dateBasSql + "' and '" + dateBitSql + @"' )
       AND (FATUIRS.FTIRSIP = '2')
       AND (FATUIRS.FTIRSIP = STHAR.STHAR_FTIRSIP)
       AND (STHAR.STHAR_ACIKLAMA = FATUIRS.CARI_KODU)
@@ -570,9 +570,9 @@ ORDER BY STHAR.STHAR_KDV;
     /// Purchase returns are sales-direction invoices (FTIRSIP '1') of type 4 or 5, counting
     /// outgoing lines plus incoming 'E' lines. The branch match is unconditional here.
     /// </summary>
-    public static List<KdvBilgi> AlisIadeMatrahi(DateTime dataBas, DateTime dateBit, short SubeKodu)
+    public static List<KdvBilgi> AlisIadeMatrahi(DateTime dateBas, DateTime dateBit, short SubeKodu)
     {
-      string dataBasSql = dataBas.ToString("yyyy-MM-dd");
+      string dateBasSql = dateBas.ToString("yyyy-MM-dd");
       string dateBitSql = dateBit.ToString("yyyy-MM-dd");
 
       try
@@ -634,7 +634,7 @@ SELECT STHAR.STHAR_KDV,
 FROM TBLSTHAR STHAR WITH (NOLOCK),
      TBLFATUIRS FATUIRS WITH (NOLOCK)
 WHERE (FATUIRS.TARIH
-      BETWEEN '" + dataBasSql + "' AND '" + dateBitSql + @"')
+      BETWEEN '" + dateBasSql + "' AND '" + dateBitSql + @"')
       AND (FATUIRS.FTIRSIP = '1')
       AND (FATUIRS.FTIRSIP = STHAR.STHAR_FTIRSIP)
       AND (STHAR.STHAR_ACIKLAMA = FATUIRS.CARI_KODU)
@@ -675,9 +675,9 @@ ORDER BY STHAR.STHAR_KDV;
     /// Sales base uses the same price and quantity rules as the purchase base, over FTIRSIP '1'
     /// types 1, 2, 3 and 6 with outgoing lines.
     /// </summary>
-    public static List<KdvBilgi> SatisMatrahi(DateTime dataBas, DateTime dateBit, short SubeKodu)
+    public static List<KdvBilgi> SatisMatrahi(DateTime dateBas, DateTime dateBit, short SubeKodu)
     {
-      string dataBasSql = dataBas.ToString("yyyy-MM-dd");
+      string dateBasSql = dateBas.ToString("yyyy-MM-dd");
       string dateBitSql = dateBit.ToString("yyyy-MM-dd");
 
       try
@@ -743,7 +743,7 @@ SELECT STHAR.STHAR_KDV,
 FROM TBLSTHAR STHAR WITH (NOLOCK),
      TBLFATUIRS FATUIRS WITH (NOLOCK)
 WHERE (FATUIRS.TARIH
-        BETWEEN '" + dataBasSql + "' and '" + dateBitSql + @"'  )
+        BETWEEN '" + dateBasSql + "' and '" + dateBitSql + @"'  )
       AND (FATUIRS.FTIRSIP = '1')
       AND (FATUIRS.FTIRSIP = STHAR.STHAR_FTIRSIP)
       AND (STHAR.STHAR_ACIKLAMA = FATUIRS.CARI_KODU)
@@ -788,9 +788,9 @@ ORDER BY STHAR.STHAR_KDV;
     /// Sales returns are purchase-direction invoices (FTIRSIP '2') of type 4 or 5 with incoming
     /// lines.
     /// </summary>
-    public static List<KdvBilgi> SatisIadeMAtrahi(DateTime dataBas, DateTime dateBit, short SubeKodu)
+    public static List<KdvBilgi> SatisIadeMatrahi(DateTime dateBas, DateTime dateBit, short SubeKodu)
     {
-      string dataBasSql = dataBas.ToString("yyyy-MM-dd");
+      string dateBasSql = dateBas.ToString("yyyy-MM-dd");
       string dateBitSql = dateBit.ToString("yyyy-MM-dd");
 
       try
@@ -852,7 +852,7 @@ SELECT STHAR.STHAR_KDV,
 FROM TBLSTHAR STHAR WITH (NOLOCK),
      TBLFATUIRS FATUIRS WITH (NOLOCK)
 WHERE (FATUIRS.TARIH
-         BETWEEN '" + dataBasSql + "' and '" + dateBitSql + @"'  )
+         BETWEEN '" + dateBasSql + "' and '" + dateBitSql + @"'  )
       AND (FATUIRS.FTIRSIP = '2')
       AND (FATUIRS.FTIRSIP = STHAR.STHAR_FTIRSIP)
       AND (STHAR.STHAR_ACIKLAMA = FATUIRS.CARI_KODU)

@@ -102,8 +102,8 @@ namespace ECheckData.Tool
                 headersNotificationMailler = headersNotificationMailler?.Replace(";", ",");
                 if (headersNotificationMailler.IsNotNullOrWhiteSpace())
                 {
-                    var dkimMaillers = headersNotificationMailler.Split(',');
-                    foreach (var item in dkimMaillers)
+                    var notificationMailler = headersNotificationMailler.Split(',');
+                    foreach (var item in notificationMailler)
                     {
                         if (item.IsMail(','))
                             mesaj.Headers.Add("Disposition-Notification-To", item.Trim());
