@@ -88,7 +88,7 @@ namespace Pellelix.Tests
                 var satirlar = Listele(frm, 3);
                 Assert.Equal("EFT2024000000009:NetsisYokLogoVar:EFatura EFT202400000001:NetsisVarLogoVar:EFatura " +
                              "EFT202400000002:NetsisVarLogoYok:EFatura EFT202400000003:NetsisVarLogoYok:EFatDegil", Durumlar(satirlar));
-                Assert.Equal(("2", "3"), (Alan<Label>(frm, "label3").Text, Alan<Label>(frm, "label4").Text));
+                Assert.Equal(("2", "3"), (Alan<Label>(frm, "lblLogoSayisi").Text, Alan<Label>(frm, "lblNetsisSayisi").Text));
                 Assert.Equal(("Sorun Yok(1)", "Netsiste Olmayanlar(1)", "Logoda Olmayanlar(2)"),
                     (Alan<SimpleButton>(frm, "btnSorunYok").Text, Alan<SimpleButton>(frm, "btnNetsisdeYok").Text, Alan<SimpleButton>(frm, "btnLogodaYok").Text));
                 var tablo = (DataGridView)Alan<GridControl>(frm, "grFaturalar").Controls[0];

@@ -88,7 +88,7 @@ namespace Pellelix.Tests
             {
                 var menu = new frmMenu();
                 menu.Show();
-                var dugmeler = new[] { "btnParametre", "btnAlisFat", "btnSatisFat", "btnRaporlar", "btnArsiv", "btnAlisIrs", "btnSatisIRs", "btnMuavin" };
+                var dugmeler = new[] { "btnParametre", "btnAlisFat", "btnSatisFat", "btnRaporlar", "btnArsiv", "btnAlisIrs", "btnSatisIrs", "btnMuavin" };
                 foreach (var ad in dugmeler)
                     Ui.Alan<BarItem>(menu, ad).PerformClick();
                 var acilan = menu.MdiChildren.ToList();

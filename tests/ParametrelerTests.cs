@@ -41,7 +41,7 @@ namespace Pellelix.Tests
                 Assert.Equal("Netsis Bigileri Boş Geçilemez.", Ui.Mesajlar.Last());
 
                 Alan<TextBox>("txtNetsisServer").Text = netsis.Server;
-                Alan<SimpleButton>("btnnetsisTest").PerformClick();
+                Alan<SimpleButton>("btnNetsisTest").PerformClick();
                 Assert.Equal("Bağlantı başarılı.", Ui.Mesajlar.Last());
                 Assert.Contains("PRY2024", Alan<ComboBoxEdit>("cmSirket").Properties.Items.Cast<string>());
 
@@ -59,7 +59,7 @@ namespace Pellelix.Tests
                 Assert.Equal("Mail gönderim işlemi başarılı", Ui.Mesajlar.Last());
 
                 Alan<ComboBoxEdit>("cmSirket").Text = "PRY2024";
-                Alan<TextBox>("txtArsviSeri").Text = "AFT";
+                Alan<TextBox>("txtArsivSeri").Text = "AFT";
                 Alan<TextBox>("txtFaturaSeri").Text = "EFT";
                 Alan<SimpleButton>("btnParamKaydet").PerformClick();
                 Assert.Equal("Parametreler kaydedildi", Ui.Mesajlar.Last());

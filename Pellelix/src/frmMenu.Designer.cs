@@ -23,9 +23,9 @@ namespace Pellelix
             this.btnRaporlar = new DevExpress.XtraBars.BarButtonItem();
             this.btnParametre = new DevExpress.XtraBars.BarButtonItem();
             this.btnAlisIrs = new DevExpress.XtraBars.BarButtonItem();
-            this.btnSatisIRs = new DevExpress.XtraBars.BarButtonItem();
+            this.btnSatisIrs = new DevExpress.XtraBars.BarButtonItem();
             this.btnArsiv = new DevExpress.XtraBars.BarButtonItem();
-            this.barHeaderItem1 = new DevExpress.XtraBars.BarHeaderItem();
+            this.btnSirketDegistir = new DevExpress.XtraBars.BarHeaderItem();
             this.txtStatusSirketBilgisi = new DevExpress.XtraBars.BarStaticItem();
             this.btnMuavin = new DevExpress.XtraBars.BarButtonItem();
             this.ribbonPage1 = new DevExpress.XtraBars.Ribbon.RibbonPage();
@@ -54,15 +54,15 @@ namespace Pellelix
             this.btnRaporlar,
             this.btnParametre,
             this.btnAlisIrs,
-            this.btnSatisIRs,
+            this.btnSatisIrs,
             this.btnArsiv,
-            this.barHeaderItem1,
+            this.btnSirketDegistir,
             this.txtStatusSirketBilgisi,
             this.btnMuavin});
             this.ribbonControl1.Location = new System.Drawing.Point(0, 0);
             this.ribbonControl1.MaxItemId = 15;
             this.ribbonControl1.Name = "ribbonControl1";
-            this.ribbonControl1.PageHeaderItemLinks.Add(this.barHeaderItem1);
+            this.ribbonControl1.PageHeaderItemLinks.Add(this.btnSirketDegistir);
             this.ribbonControl1.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
             this.ribbonPage1});
             this.ribbonControl1.Size = new System.Drawing.Size(1278, 158);
@@ -108,13 +108,13 @@ namespace Pellelix
             this.btnAlisIrs.Name = "btnAlisIrs";
             this.btnAlisIrs.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnAlisIrs_ItemClick);
             // 
-            // btnSatisIRs
+            // btnSatisIrs
             // 
-            this.btnSatisIRs.Caption = "Satış İrsaliyeleri";
-            this.btnSatisIRs.Id = 8;
-            this.btnSatisIRs.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("btnSatisIRs.ImageOptions.SvgImage")));
-            this.btnSatisIRs.Name = "btnSatisIRs";
-            this.btnSatisIRs.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnSatisIRs_ItemClick);
+            this.btnSatisIrs.Caption = "Satış İrsaliyeleri";
+            this.btnSatisIrs.Id = 8;
+            this.btnSatisIrs.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("btnSatisIrs.ImageOptions.SvgImage")));
+            this.btnSatisIrs.Name = "btnSatisIrs";
+            this.btnSatisIrs.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnSatisIrs_ItemClick);
             // 
             // btnArsiv
             // 
@@ -124,13 +124,13 @@ namespace Pellelix
             this.btnArsiv.Name = "btnArsiv";
             this.btnArsiv.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnArsiv_ItemClick);
             // 
-            // barHeaderItem1
+            // btnSirketDegistir
             // 
-            this.barHeaderItem1.Caption = "Pellelix";
-            this.barHeaderItem1.Id = 12;
-            this.barHeaderItem1.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barHeaderItem1.ImageOptions.SvgImage")));
-            this.barHeaderItem1.Name = "barHeaderItem1";
-            this.barHeaderItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barHeaderItem1_ItemClick);
+            this.btnSirketDegistir.Caption = "Pellelix";
+            this.btnSirketDegistir.Id = 12;
+            this.btnSirketDegistir.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("btnSirketDegistir.ImageOptions.SvgImage")));
+            this.btnSirketDegistir.Name = "btnSirketDegistir";
+            this.btnSirketDegistir.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnSirketDegistir_ItemClick);
             // 
             // txtStatusSirketBilgisi
             // 
@@ -174,7 +174,7 @@ namespace Pellelix
             // rbIrsaliye
             // 
             this.rbIrsaliye.ItemLinks.Add(this.btnAlisIrs);
-            this.rbIrsaliye.ItemLinks.Add(this.btnSatisIRs);
+            this.rbIrsaliye.ItemLinks.Add(this.btnSatisIrs);
             this.rbIrsaliye.Name = "rbIrsaliye";
             this.rbIrsaliye.Text = "eİrsaliye";
             this.rbIrsaliye.Visible = false;
@@ -244,10 +244,10 @@ namespace Pellelix
         private DevExpress.XtraBars.Docking2010.DocumentManager documentManager1;
         private DevExpress.XtraBars.Docking2010.Views.Tabbed.TabbedView tabbedView1;
         private DevExpress.XtraBars.BarButtonItem btnAlisIrs;
-        private DevExpress.XtraBars.BarButtonItem btnSatisIRs;
+        private DevExpress.XtraBars.BarButtonItem btnSatisIrs;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup rbIrsaliye;
         private DevExpress.XtraBars.BarButtonItem btnArsiv;
-        private DevExpress.XtraBars.BarHeaderItem barHeaderItem1;
+        private DevExpress.XtraBars.BarHeaderItem btnSirketDegistir;
         private DevExpress.XtraBars.BarStaticItem txtStatusSirketBilgisi;
         private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar1;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup5;

@@ -24,7 +24,7 @@ namespace Pellelix
                 {
                     // The ribbon header item doubles as the company switch button. Its caption
                     // replaces the one set in the designer.
-                    barHeaderItem1.Caption = "Şirket Değiştir";
+                    btnSirketDegistir.Caption = "Şirket Değiştir";
 
                     ECheckData.FileOperation.CreateFolder(ECheckData.Data.StaticClass.AppPath);
                     ECheckData.FileOperation.CreateFolder(ECheckData.Data.StaticClass.AppPath + @"\PELLELIXFatura");
@@ -232,7 +232,7 @@ namespace Pellelix
             frm.Show();
         }
 
-        private void btnSatisIRs_ItemClick(object sender, ItemClickEventArgs e)
+        private void btnSatisIrs_ItemClick(object sender, ItemClickEventArgs e)
         {
             foreach (Form frmbase in this.MdiChildren)
             {
@@ -251,7 +251,7 @@ namespace Pellelix
             frm.Show();
         }
 
-        private void barHeaderItem1_ItemClick(object sender, ItemClickEventArgs e)
+        private void btnSirketDegistir_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The company is switched only after the user confirms. Answering No leaves everything
             // as it is.

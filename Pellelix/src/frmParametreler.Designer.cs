@@ -43,10 +43,10 @@ namespace Pellelix
             this.label19 = new System.Windows.Forms.Label();
             this.txtFaturaSeri = new System.Windows.Forms.TextBox();
             this.label18 = new System.Windows.Forms.Label();
-            this.txtArsviSeri = new System.Windows.Forms.TextBox();
-            this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
+            this.txtArsivSeri = new System.Windows.Forms.TextBox();
+            this.btnSqlSifreGoster = new DevExpress.XtraEditors.SimpleButton();
             this.cmSirket = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.btnnetsisTest = new DevExpress.XtraEditors.SimpleButton();
+            this.btnNetsisTest = new DevExpress.XtraEditors.SimpleButton();
             this.btnParamKaydet = new DevExpress.XtraEditors.SimpleButton();
             this.label11 = new System.Windows.Forms.Label();
             this.txtLogoUser = new System.Windows.Forms.TextBox();
@@ -68,7 +68,7 @@ namespace Pellelix
             this.label7 = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
             this.txtSSL = new DevExpress.XtraEditors.CheckEdit();
-            this.simpleButton2 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnLogoSifreGoster = new DevExpress.XtraEditors.SimpleButton();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.txtBelgeNoGibKullan = new DevExpress.XtraEditors.CheckEdit();
             this.groupBox2.SuspendLayout();
@@ -312,10 +312,10 @@ namespace Pellelix
             this.groupBox1.Controls.Add(this.label19);
             this.groupBox1.Controls.Add(this.txtFaturaSeri);
             this.groupBox1.Controls.Add(this.label18);
-            this.groupBox1.Controls.Add(this.txtArsviSeri);
-            this.groupBox1.Controls.Add(this.simpleButton1);
+            this.groupBox1.Controls.Add(this.txtArsivSeri);
+            this.groupBox1.Controls.Add(this.btnSqlSifreGoster);
             this.groupBox1.Controls.Add(this.cmSirket);
-            this.groupBox1.Controls.Add(this.btnnetsisTest);
+            this.groupBox1.Controls.Add(this.btnNetsisTest);
             this.groupBox1.Controls.Add(this.label5);
             this.groupBox1.Controls.Add(this.txtNetsisServer);
             this.groupBox1.Controls.Add(this.label4);
@@ -359,25 +359,25 @@ namespace Pellelix
             this.label18.TabIndex = 1725;
             this.label18.Text = "E-Arşiv Serileri :";
             // 
-            // txtArsviSeri
+            // txtArsivSeri
             // 
-            this.txtArsviSeri.BackColor = System.Drawing.Color.White;
-            this.txtArsviSeri.Location = new System.Drawing.Point(168, 179);
-            this.txtArsviSeri.Name = "txtArsviSeri";
-            this.txtArsviSeri.Size = new System.Drawing.Size(229, 21);
-            this.txtArsviSeri.TabIndex = 4;
-            this.txtArsviSeri.Text = "AFT,AFF";
+            this.txtArsivSeri.BackColor = System.Drawing.Color.White;
+            this.txtArsivSeri.Location = new System.Drawing.Point(168, 179);
+            this.txtArsivSeri.Name = "txtArsivSeri";
+            this.txtArsivSeri.Size = new System.Drawing.Size(229, 21);
+            this.txtArsivSeri.TabIndex = 4;
+            this.txtArsivSeri.Text = "AFT,AFF";
             // 
-            // simpleButton1
+            // btnSqlSifreGoster
             // 
-            this.simpleButton1.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton1.ImageOptions.Image")));
-            this.simpleButton1.Location = new System.Drawing.Point(330, 93);
-            this.simpleButton1.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Size = new System.Drawing.Size(68, 19);
-            this.simpleButton1.TabIndex = 3;
-            this.simpleButton1.Text = "Göster";
-            this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.btnSqlSifreGoster.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btnSqlSifreGoster.ImageOptions.Image")));
+            this.btnSqlSifreGoster.Location = new System.Drawing.Point(330, 93);
+            this.btnSqlSifreGoster.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.btnSqlSifreGoster.Name = "btnSqlSifreGoster";
+            this.btnSqlSifreGoster.Size = new System.Drawing.Size(68, 19);
+            this.btnSqlSifreGoster.TabIndex = 3;
+            this.btnSqlSifreGoster.Text = "Göster";
+            this.btnSqlSifreGoster.Click += new System.EventHandler(this.btnSqlSifreGoster_Click);
             // 
             // cmSirket
             // 
@@ -390,16 +390,16 @@ namespace Pellelix
             this.cmSirket.Size = new System.Drawing.Size(228, 20);
             this.cmSirket.TabIndex = 3;
             // 
-            // btnnetsisTest
+            // btnNetsisTest
             // 
-            this.btnnetsisTest.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btnnetsisTest.ImageOptions.Image")));
-            this.btnnetsisTest.Location = new System.Drawing.Point(232, 205);
-            this.btnnetsisTest.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.btnnetsisTest.Name = "btnnetsisTest";
-            this.btnnetsisTest.Size = new System.Drawing.Size(165, 34);
-            this.btnnetsisTest.TabIndex = 5;
-            this.btnnetsisTest.Text = "Test Et";
-            this.btnnetsisTest.Click += new System.EventHandler(this.btnNetsisTest_Click);
+            this.btnNetsisTest.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btnNetsisTest.ImageOptions.Image")));
+            this.btnNetsisTest.Location = new System.Drawing.Point(232, 205);
+            this.btnNetsisTest.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.btnNetsisTest.Name = "btnNetsisTest";
+            this.btnNetsisTest.Size = new System.Drawing.Size(165, 34);
+            this.btnNetsisTest.TabIndex = 5;
+            this.btnNetsisTest.Text = "Test Et";
+            this.btnNetsisTest.Click += new System.EventHandler(this.btnNetsisTest_Click);
             // 
             // btnParamKaydet
             // 
@@ -609,21 +609,21 @@ namespace Pellelix
             this.txtSSL.Size = new System.Drawing.Size(64, 20);
             this.txtSSL.TabIndex = 26;
             // 
-            // simpleButton2
+            // btnLogoSifreGoster
             // 
-            this.simpleButton2.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton2.ImageOptions.Image")));
-            this.simpleButton2.Location = new System.Drawing.Point(332, 70);
-            this.simpleButton2.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.simpleButton2.Name = "simpleButton2";
-            this.simpleButton2.Size = new System.Drawing.Size(68, 21);
-            this.simpleButton2.TabIndex = 8;
-            this.simpleButton2.Text = "Göster";
-            this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
+            this.btnLogoSifreGoster.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btnLogoSifreGoster.ImageOptions.Image")));
+            this.btnLogoSifreGoster.Location = new System.Drawing.Point(332, 70);
+            this.btnLogoSifreGoster.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.btnLogoSifreGoster.Name = "btnLogoSifreGoster";
+            this.btnLogoSifreGoster.Size = new System.Drawing.Size(68, 21);
+            this.btnLogoSifreGoster.TabIndex = 8;
+            this.btnLogoSifreGoster.Text = "Göster";
+            this.btnLogoSifreGoster.Click += new System.EventHandler(this.btnLogoSifreGoster_Click);
             // 
             // groupBox3
             // 
             this.groupBox3.Controls.Add(this.txtBelgeNoGibKullan);
-            this.groupBox3.Controls.Add(this.simpleButton2);
+            this.groupBox3.Controls.Add(this.btnLogoSifreGoster);
             this.groupBox3.Controls.Add(this.txtLogoSifre);
             this.groupBox3.Controls.Add(this.btnLogoTest);
             this.groupBox3.Controls.Add(this.label12);
@@ -684,11 +684,11 @@ namespace Pellelix
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TextBox txtNetsisServer;
         private System.Windows.Forms.Label label5;
-        private DevExpress.XtraEditors.SimpleButton btnnetsisTest;
+        private DevExpress.XtraEditors.SimpleButton btnNetsisTest;
         private System.Windows.Forms.GroupBox groupBox1;
         private DevExpress.XtraEditors.ComboBoxEdit cmSirket;
         private DevExpress.XtraEditors.SimpleButton btnParamKaydet;
-        private DevExpress.XtraEditors.SimpleButton simpleButton1;
+        private DevExpress.XtraEditors.SimpleButton btnSqlSifreGoster;
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.TextBox txtLogoUser;
         private System.Windows.Forms.Label label12;
@@ -709,7 +709,7 @@ namespace Pellelix
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label8;
         private DevExpress.XtraEditors.CheckEdit txtSSL;
-        private DevExpress.XtraEditors.SimpleButton simpleButton2;
+        private DevExpress.XtraEditors.SimpleButton btnLogoSifreGoster;
         private System.Windows.Forms.GroupBox groupBox3;
         private DevExpress.XtraEditors.SimpleButton btnSec5;
         private DevExpress.XtraEditors.SimpleButton btnSec4;
@@ -723,7 +723,7 @@ namespace Pellelix
         private DevExpress.XtraEditors.SimpleButton btnSec2;
         private DevExpress.XtraEditors.SimpleButton btnSec1;
         private System.Windows.Forms.Label label18;
-        private System.Windows.Forms.TextBox txtArsviSeri;
+        private System.Windows.Forms.TextBox txtArsivSeri;
         private DevExpress.XtraEditors.CheckEdit txtBelgeNoGibKullan;
         private System.Windows.Forms.Label label19;
         private System.Windows.Forms.TextBox txtFaturaSeri;

@@ -71,7 +71,7 @@ namespace Pellelix
                                 {
                                     txtLogoUser.Text = sube.logo.kullaniciAdi;
                                     txtLogoSifre.Text = sube.logo.sifre;
-                                    txtArsviSeri.Text = sube.logo.ArsivSeriNo;
+                                    txtArsivSeri.Text = sube.logo.ArsivSeriNo;
                                     txtFaturaSeri.Text = sube.logo.FaturaSeriNo;
                                     txtBelgeNoGibKullan.Checked = sube.logo.BelgeNoGibKullan;
                                 }
@@ -123,7 +123,7 @@ namespace Pellelix
                     return;
                 }
 
-                if (string.IsNullOrEmpty(txtArsviSeri.Text.Trim()))
+                if (string.IsNullOrEmpty(txtArsivSeri.Text.Trim()))
                 {
                     MessageBox.Show("E-Arşiv Seri Bigisi Boş Geçilemez.");
                     return;
@@ -161,7 +161,7 @@ namespace Pellelix
                                 {
                                     sube.logo.kullaniciAdi = txtLogoUser.Text.Trim();
                                     sube.logo.sifre = txtLogoSifre.Text.Trim();
-                                    sube.logo.ArsivSeriNo = txtArsviSeri.Text.Trim();
+                                    sube.logo.ArsivSeriNo = txtArsivSeri.Text.Trim();
                                     sube.logo.FaturaSeriNo = txtFaturaSeri.Text.Trim();
                                     sube.logo.BelgeNoGibKullan = txtBelgeNoGibKullan.Checked;
                                 }
@@ -171,7 +171,7 @@ namespace Pellelix
                                     {
                                         kullaniciAdi = txtLogoUser.Text.Trim(),
                                         sifre = txtLogoSifre.Text.Trim(),
-                                        ArsivSeriNo = txtArsviSeri.Text.Trim(),
+                                        ArsivSeriNo = txtArsivSeri.Text.Trim(),
                                         FaturaSeriNo = txtFaturaSeri.Text.Trim(),
                                         BelgeNoGibKullan = txtBelgeNoGibKullan.Checked
                                     };
@@ -232,7 +232,7 @@ namespace Pellelix
                 // it encrypted.
                 StaticClass.LogoUser = txtLogoUser.Text.Trim();
                 StaticClass.LogoPass = txtLogoSifre.Text.Trim();
-                StaticClass.ArsivSeri = txtArsviSeri.Text.Trim();
+                StaticClass.ArsivSeri = txtArsivSeri.Text.Trim();
                 StaticClass.FaturaSeri = txtFaturaSeri.Text.Trim();
                 StaticClass.BelgeNoGibKullan= txtBelgeNoGibKullan.Checked;
 
@@ -375,36 +375,36 @@ namespace Pellelix
                 AllMetods.DosyayaYaz("HATANIN OLUŞTUĞU METOD : frmParametreler --> btnMailTest_Click() " + "\nTARİH : " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\n" + err);
             }
         }
-        private void simpleButton2_Click(object sender, EventArgs e)
+        private void btnLogoSifreGoster_Click(object sender, EventArgs e)
         {
             // logoSifreGizli follows the same rule as mailSifreGizli, for the portal password.
             if (logoSifreGizli == 1)
             {
                 txtLogoSifre.PasswordChar = '\0';
                 logoSifreGizli = 0;
-                simpleButton2.Text = "Gizle";
+                btnLogoSifreGoster.Text = "Gizle";
             }
             else
             {
                 logoSifreGizli = 1;
-                simpleButton2.Text = "Göster";
+                btnLogoSifreGoster.Text = "Göster";
 
                 txtLogoSifre.PasswordChar = '*';
             }
         }
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void btnSqlSifreGoster_Click(object sender, EventArgs e)
         {
             // sqlSifreGizli follows the same rule as mailSifreGizli, for the SQL password.
             if (sqlSifreGizli == 1)
             {
                 txtNetsisSqlPass.PasswordChar = '\0';
                 sqlSifreGizli = 0;
-                simpleButton1.Text = "Gizle";
+                btnSqlSifreGoster.Text = "Gizle";
             }
             else
             {
                 sqlSifreGizli = 1;
-                simpleButton1.Text = "Göster";
+                btnSqlSifreGoster.Text = "Göster";
 
                 txtNetsisSqlPass.PasswordChar = '*';
             }

@@ -16,7 +16,7 @@ namespace Pellelix
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmParametreler_1));
-            this.simpleButton2 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnLogoSifreGoster = new DevExpress.XtraEditors.SimpleButton();
             this.txtUnvan = new System.Windows.Forms.TextBox();
             this.label14 = new System.Windows.Forms.Label();
             this.btnParamKaydet = new DevExpress.XtraEditors.SimpleButton();
@@ -56,7 +56,7 @@ namespace Pellelix
             this.txtAlisIrsYol = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.txtArsivYol = new System.Windows.Forms.TextBox();
-            this.txtArsviSeri = new System.Windows.Forms.TextBox();
+            this.txtArsivSeri = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label15 = new System.Windows.Forms.Label();
@@ -69,16 +69,16 @@ namespace Pellelix
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // simpleButton2
+            // btnLogoSifreGoster
             // 
-            this.simpleButton2.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton2.ImageOptions.Image")));
-            this.simpleButton2.Location = new System.Drawing.Point(330, 70);
-            this.simpleButton2.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.simpleButton2.Name = "simpleButton2";
-            this.simpleButton2.Size = new System.Drawing.Size(68, 21);
-            this.simpleButton2.TabIndex = 2;
-            this.simpleButton2.Text = "Göster";
-            this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
+            this.btnLogoSifreGoster.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btnLogoSifreGoster.ImageOptions.Image")));
+            this.btnLogoSifreGoster.Location = new System.Drawing.Point(330, 70);
+            this.btnLogoSifreGoster.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.btnLogoSifreGoster.Name = "btnLogoSifreGoster";
+            this.btnLogoSifreGoster.Size = new System.Drawing.Size(68, 21);
+            this.btnLogoSifreGoster.TabIndex = 2;
+            this.btnLogoSifreGoster.Text = "Göster";
+            this.btnLogoSifreGoster.Click += new System.EventHandler(this.btnLogoSifreGoster_Click);
             // 
             // txtUnvan
             // 
@@ -256,7 +256,7 @@ namespace Pellelix
             // groupBox3
             // 
             this.groupBox3.Controls.Add(this.txtBelgeNoGibKullan);
-            this.groupBox3.Controls.Add(this.simpleButton2);
+            this.groupBox3.Controls.Add(this.btnLogoSifreGoster);
             this.groupBox3.Controls.Add(this.txtLogoSifre);
             this.groupBox3.Controls.Add(this.btnLogoTest);
             this.groupBox3.Controls.Add(this.label12);
@@ -478,14 +478,14 @@ namespace Pellelix
             this.txtArsivYol.Size = new System.Drawing.Size(229, 21);
             this.txtArsivYol.TabIndex = 8;
             // 
-            // txtArsviSeri
+            // txtArsivSeri
             // 
-            this.txtArsviSeri.BackColor = System.Drawing.Color.White;
-            this.txtArsviSeri.Location = new System.Drawing.Point(159, 46);
-            this.txtArsviSeri.Name = "txtArsviSeri";
-            this.txtArsviSeri.Size = new System.Drawing.Size(239, 21);
-            this.txtArsviSeri.TabIndex = 22;
-            this.txtArsviSeri.Text = "AFT,AFF";
+            this.txtArsivSeri.BackColor = System.Drawing.Color.White;
+            this.txtArsivSeri.Location = new System.Drawing.Point(159, 46);
+            this.txtArsivSeri.Name = "txtArsivSeri";
+            this.txtArsivSeri.Size = new System.Drawing.Size(239, 21);
+            this.txtArsivSeri.TabIndex = 22;
+            this.txtArsivSeri.Text = "AFT,AFF";
             // 
             // label2
             // 
@@ -501,7 +501,7 @@ namespace Pellelix
             this.groupBox1.Controls.Add(this.label15);
             this.groupBox1.Controls.Add(this.txtFaturaSeri);
             this.groupBox1.Controls.Add(this.label2);
-            this.groupBox1.Controls.Add(this.txtArsviSeri);
+            this.groupBox1.Controls.Add(this.txtArsivSeri);
             this.groupBox1.Location = new System.Drawing.Point(482, 319);
             this.groupBox1.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.groupBox1.Name = "groupBox1";
@@ -556,7 +556,7 @@ namespace Pellelix
             this.ResumeLayout(false);
         }
 
-        private DevExpress.XtraEditors.SimpleButton simpleButton2;
+        private DevExpress.XtraEditors.SimpleButton btnLogoSifreGoster;
         private System.Windows.Forms.TextBox txtUnvan;
         private System.Windows.Forms.Label label14;
         private DevExpress.XtraEditors.SimpleButton btnParamKaydet;
@@ -595,7 +595,7 @@ namespace Pellelix
         private DevExpress.XtraEditors.SimpleButton btnSec3;
         private DevExpress.XtraEditors.SimpleButton btnSec2;
         private DevExpress.XtraEditors.SimpleButton btnSec1;
-        private System.Windows.Forms.TextBox txtArsviSeri;
+        private System.Windows.Forms.TextBox txtArsivSeri;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.GroupBox groupBox1;
         private DevExpress.XtraEditors.CheckEdit txtBelgeNoGibKullan;

@@ -43,7 +43,7 @@ namespace Pellelix
                         {
                             txtLogoUser.Text = sube.logo.kullaniciAdi;
                             txtLogoSifre.Text = sube.logo.sifre;
-                            txtArsviSeri.Text = sube.logo.ArsivSeriNo;
+                            txtArsivSeri.Text = sube.logo.ArsivSeriNo;
                             txtFaturaSeri.Text = sube.logo.FaturaSeriNo;
                             txtBelgeNoGibKullan.Checked = sube.logo.BelgeNoGibKullan;
                         }
@@ -100,18 +100,18 @@ namespace Pellelix
         /// logoSifreGizli at 1 means the portal password is masked. Each click flips both the mask
         /// and the button caption.
         /// </summary>
-        private void simpleButton2_Click(object sender, EventArgs e)
+        private void btnLogoSifreGoster_Click(object sender, EventArgs e)
         {
             if (logoSifreGizli == 1)
             {
                 txtLogoSifre.PasswordChar = '\0';
                 logoSifreGizli = 0;
-                simpleButton2.Text = "Gizle";
+                btnLogoSifreGoster.Text = "Gizle";
             }
             else
             {
                 logoSifreGizli = 1;
-                simpleButton2.Text = "Göster";
+                btnLogoSifreGoster.Text = "Göster";
                 txtLogoSifre.PasswordChar = '*';
             }
         }
@@ -189,7 +189,7 @@ namespace Pellelix
                 }
                 // Both series boxes must be non-empty before anything is saved. The folder and
                 // mail fields may be left blank.
-                if (String.IsNullOrEmpty(txtArsviSeri.Text.Trim()))
+                if (String.IsNullOrEmpty(txtArsivSeri.Text.Trim()))
                 {
                     MessageBox.Show("E-Arşiv Seri Bigisi Boş Geçilemez.");
                     return;
@@ -222,7 +222,7 @@ namespace Pellelix
                                 {
                                     sube.logo.kullaniciAdi = txtLogoUser.Text.Trim();
                                     sube.logo.sifre = txtLogoSifre.Text.Trim();
-                                    sube.logo.ArsivSeriNo = txtArsviSeri.Text.Trim();
+                                    sube.logo.ArsivSeriNo = txtArsivSeri.Text.Trim();
                                     sube.logo.FaturaSeriNo = txtFaturaSeri.Text.Trim();
                                     sube.logo.BelgeNoGibKullan = txtBelgeNoGibKullan.Checked;
                                 }
@@ -232,7 +232,7 @@ namespace Pellelix
                                     {
                                         kullaniciAdi = txtLogoUser.Text.Trim(),
                                         sifre = txtLogoSifre.Text.Trim(),
-                                        ArsivSeriNo = txtArsviSeri.Text.Trim(),
+                                        ArsivSeriNo = txtArsivSeri.Text.Trim(),
                                         FaturaSeriNo = txtFaturaSeri.Text.Trim(),
                                         BelgeNoGibKullan = txtBelgeNoGibKullan.Checked
                                     };
@@ -297,7 +297,7 @@ namespace Pellelix
                 // session then uses the typed values whether or not they reached the file.
                 StaticClass.LogoUser = txtLogoUser.Text.Trim();
                 StaticClass.LogoPass = txtLogoSifre.Text.Trim();
-                StaticClass.ArsivSeri = txtArsviSeri.Text.Trim();
+                StaticClass.ArsivSeri = txtArsivSeri.Text.Trim();
                 StaticClass.FaturaSeri = txtFaturaSeri.Text.Trim();
                 StaticClass.BelgeNoGibKullan = txtBelgeNoGibKullan.Checked;
                 StaticClass.AlisFatDosyaYolu = txtAlisFatYol.Text.Trim();

@@ -38,8 +38,8 @@ namespace Pellelix
         private DevExpress.XtraGrid.Columns.GridColumn grSatirIsk;
         private DevExpress.XtraGrid.Columns.GridColumn grDovizTipAciklama;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem3;
-        private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label lblNetsisSayisi;
+        private System.Windows.Forms.Label lblLogoSayisi;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem11;
@@ -115,8 +115,8 @@ namespace Pellelix
             btnNetsisdeYok = new DevExpress.XtraEditors.SimpleButton();
             btnLogodaYok = new DevExpress.XtraEditors.SimpleButton();
             btnSorunYok = new DevExpress.XtraEditors.SimpleButton();
-            label4 = new System.Windows.Forms.Label();
-            label3 = new System.Windows.Forms.Label();
+            lblNetsisSayisi = new System.Windows.Forms.Label();
+            lblLogoSayisi = new System.Windows.Forms.Label();
             label2 = new System.Windows.Forms.Label();
             label1 = new System.Windows.Forms.Label();
             btnFiltrele = new DevExpress.XtraEditors.SimpleButton();
@@ -244,8 +244,8 @@ namespace Pellelix
             layoutControl1.Controls.Add(btnNetsisdeYok);
             layoutControl1.Controls.Add(btnLogodaYok);
             layoutControl1.Controls.Add(btnSorunYok);
-            layoutControl1.Controls.Add(label4);
-            layoutControl1.Controls.Add(label3);
+            layoutControl1.Controls.Add(lblNetsisSayisi);
+            layoutControl1.Controls.Add(lblLogoSayisi);
             layoutControl1.Controls.Add(label2);
             layoutControl1.Controls.Add(label1);
             layoutControl1.Controls.Add(btnFiltrele);
@@ -336,23 +336,23 @@ namespace Pellelix
             btnSorunYok.Text = "Sorun Yok";
             btnSorunYok.Click += btnSorunYok_Click;
             // 
-            // label4
+            // lblNetsisSayisi
             // 
-            label4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 162);
-            label4.Location = new System.Drawing.Point(1435, 46);
-            label4.Name = "label4";
-            label4.Size = new System.Drawing.Size(25, 20);
-            label4.TabIndex = 15;
-            label4.Text = "0";
+            lblNetsisSayisi.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 162);
+            lblNetsisSayisi.Location = new System.Drawing.Point(1435, 46);
+            lblNetsisSayisi.Name = "lblNetsisSayisi";
+            lblNetsisSayisi.Size = new System.Drawing.Size(25, 20);
+            lblNetsisSayisi.TabIndex = 15;
+            lblNetsisSayisi.Text = "0";
             // 
-            // label3
+            // lblLogoSayisi
             // 
-            label3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 162);
-            label3.Location = new System.Drawing.Point(1435, 12);
-            label3.Name = "label3";
-            label3.Size = new System.Drawing.Size(25, 20);
-            label3.TabIndex = 14;
-            label3.Text = "0";
+            lblLogoSayisi.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 162);
+            lblLogoSayisi.Location = new System.Drawing.Point(1435, 12);
+            lblLogoSayisi.Name = "lblLogoSayisi";
+            lblLogoSayisi.Size = new System.Drawing.Size(25, 20);
+            lblLogoSayisi.TabIndex = 14;
+            lblLogoSayisi.Text = "0";
             // 
             // label2
             // 
@@ -803,7 +803,7 @@ namespace Pellelix
             // 
             // layoutControlItem7
             // 
-            layoutControlItem7.Control = label3;
+            layoutControlItem7.Control = lblLogoSayisi;
             layoutControlItem7.Location = new System.Drawing.Point(1423, 0);
             layoutControlItem7.Name = "layoutControlItem7";
             layoutControlItem7.Size = new System.Drawing.Size(29, 24);
@@ -812,7 +812,7 @@ namespace Pellelix
             // 
             // layoutControlItem8
             // 
-            layoutControlItem8.Control = label4;
+            layoutControlItem8.Control = lblNetsisSayisi;
             layoutControlItem8.Location = new System.Drawing.Point(1423, 34);
             layoutControlItem8.Name = "layoutControlItem8";
             layoutControlItem8.Size = new System.Drawing.Size(29, 24);

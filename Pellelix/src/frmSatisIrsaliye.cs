@@ -296,10 +296,10 @@ namespace Pellelix
                 // Listele is the only way back to all rows.
                 grFaturalar.DataSource = FaturaGenelBilgListesi;
                 grFaturalar.RefreshDataSource();
-                // label3 shows the provider document count and label4 the Netsis count, not the
-                // number of grid rows.
-                label3.Text = result.Count().ToString();
-                label4.Text = NetsisFaturalari.Count().ToString();
+                // The counts are those of the provider's documents and of Netsis's, not the number
+                // of grid rows.
+                lblLogoSayisi.Text = result.Count().ToString();
+                lblNetsisSayisi.Text = NetsisFaturalari.Count().ToString();
                 if (FaturaGenelBilgListesi.Count == 0)
                 {
                     MessageBox.Show("Belge Bulunamadı");
