@@ -32,14 +32,14 @@ namespace ECheckData
         public string Read(string Section, string Key)
         {
             StringBuilder sb = new StringBuilder(255);
-            int i = GetPrivateProfileString(Section, Key, "", sb, 255, Path);
+            GetPrivateProfileString(Section, Key, "", sb, 255, Path);
             return sb.ToString();
         }
 
         public string Read(string Key)
         {
             StringBuilder sb = new StringBuilder(255);
-            int i = GetPrivateProfileString(Assembly.GetExecutingAssembly().GetName().Name, Key, "", sb, 255, Path);
+            GetPrivateProfileString(Assembly.GetExecutingAssembly().GetName().Name, Key, "", sb, 255, Path);
             return sb.ToString();
         }
 

@@ -304,12 +304,12 @@ namespace Pellelix
                 {
                     MessageBox.Show("Belge Bulunamadı");
                 }
-                int Sorunyok = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.NetsisVarLogoVar).Count();
-                btnSorunYok.Text = "Sorun Yok(" + Sorunyok + ")";
-                int NetsisErisim = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.NetsisYokLogoVar).Count();
-                btnNetsisdeYok.Text = "Netsiste Olmayanlar(" + NetsisErisim + ")";
-                int LogoErisim = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.NetsisVarLogoYok).Count();
-                btnLogodaYok.Text = "Logoda Olmayanlar(" + LogoErisim + ")";
+                int sorunYok = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.NetsisVarLogoVar).Count();
+                btnSorunYok.Text = "Sorun Yok(" + sorunYok + ")";
+                int netsisdeYok = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.NetsisYokLogoVar).Count();
+                btnNetsisdeYok.Text = "Netsiste Olmayanlar(" + netsisdeYok + ")";
+                int logodaYok = FaturaGenelBilgListesi.Where(s => s.StatusCode == StatusCode.NetsisVarLogoYok).Count();
+                btnLogodaYok.Text = "Logoda Olmayanlar(" + logodaYok + ")";
                 btnFiltrele.Text = "Listele(" + FaturaGenelBilgListesi.Count + ")";
                 // The loading panel is closed on both the normal path and the error path.
                 UIClass.LoadingPanel(false);
